@@ -1,0 +1,12 @@
+// Stand-in for ArcObjects' ESRI.ArcGIS.ADF (ArcGIS Desktop is not available here):
+// only the types and members that the product calls.
+namespace ESRI.ArcGIS.ADF.CATIDs
+{
+    /// <summary>Component category registration: there is no COM category registry here, so
+    /// registering writes nothing.</summary>
+    public static class GPFunctionFactories
+    {
+        public static void Register(string regKey) { }
+        public static void Unregister(string regKey) { }
+    }
+}
