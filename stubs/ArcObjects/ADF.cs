@@ -4,7 +4,7 @@ namespace ESRI.ArcGIS.ADF.CATIDs
 {
     /// <summary>Component category registration: there is no COM category registry here, so
     /// registering writes nothing.</summary>
-    public static class GPFunctionFactories
+    public static partial class GPFunctionFactories
     {
         public static void Register(string regKey) { }
         public static void Unregister(string regKey) { }

@@ -2,7 +2,7 @@
 // only the types and members that the product calls.
 namespace ESRI.ArcGIS.Geodatabase
 {
-    public interface IGPName
+    public partial interface IGPName
     {
         string Name { get; set; }
         string DisplayName { get; set; }
@@ -10,9 +10,9 @@ namespace ESRI.ArcGIS.Geodatabase
         ESRI.ArcGIS.Geoprocessing.IGPFunctionFactory Factory { get; set; }
     }
 
-    public interface IGPMessages { }
+    public partial interface IGPMessages { }
 
-    public interface IEnumGPName
+    public partial interface IEnumGPName
     {
         IGPName Next();
         void Reset();

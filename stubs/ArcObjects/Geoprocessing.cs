@@ -5,11 +5,11 @@ using ESRI.ArcGIS.Geodatabase;
 
 namespace ESRI.ArcGIS.Geoprocessing
 {
-    public interface IGPEnvironmentManager { }
-    public interface IGPParameter { }
-    public interface IEnumGPEnvironment { }
+    public partial interface IGPEnvironmentManager { }
+    public partial interface IGPParameter { }
+    public partial interface IEnumGPEnvironment { }
 
-    public interface IGPFunction
+    public partial interface IGPFunction
     {
         string Name { get; }
         string DisplayName { get; }
@@ -25,7 +25,7 @@ namespace ESRI.ArcGIS.Geoprocessing
         UID DialogCLSID { get; }
     }
 
-    public interface IGPFunctionFactory
+    public partial interface IGPFunctionFactory
     {
         string Name { get; }
         string Alias { get; }
@@ -36,10 +36,10 @@ namespace ESRI.ArcGIS.Geoprocessing
         IEnumGPEnvironment GetFunctionEnvironments();
     }
 
-    public interface IGPFunctionName : IGPName { }
+    public partial interface IGPFunctionName : IGPName { }
 
     /// <summary>The name object of a function: its factory creates the function on Open.</summary>
-    public class GPFunctionNameClass : IGPFunctionName, IName
+    public partial class GPFunctionNameClass : IGPFunctionName, IName
     {
         public string Name { get; set; }
         public string DisplayName { get; set; }
@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     }
 
     /// <summary>A list of GP names that can also be walked with Next/Reset.</summary>
-    public class EnumGPNameClass : Array, IEnumGPName
+    public partial class EnumGPNameClass : Array, IEnumGPName
     {
         private int position;
         public IGPName Next() { return position < items.Count ? (IGPName)items[position++] : null; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace ESRI.ArcGIS.esriSystem
 {
-    public interface IArray
+    public partial interface IArray
     {
         int Count { get; }
         object get_Element(int index);
@@ -14,7 +14,7 @@ namespace ESRI.ArcGIS.esriSystem
     }
 
     /// <summary>The Array coclass: a plain list of objects.</summary>
-    public class Array : IArray, IEnumerable
+    public partial class Array : IArray, IEnumerable
     {
         protected readonly List<object> items = new List<object>();
         public int Count { get { return items.Count; } }
@@ -24,22 +24,22 @@ namespace ESRI.ArcGIS.esriSystem
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public interface UID
+    public partial interface UID
     {
         object Value { get; set; }
     }
 
-    public class UIDClass : UID
+    public partial class UIDClass : UID
     {
         public object Value { get; set; }
     }
 
-    public interface IName
+    public partial interface IName
     {
         object Open();
     }
 
-    public interface ITrackCancel
+    public partial interface ITrackCancel
     {
         bool Continue();
     }
