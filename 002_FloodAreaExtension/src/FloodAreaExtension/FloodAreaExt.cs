@@ -13,7 +13,7 @@ using System.Globalization;
 using System.Resources;
 using FloodAreaExtension.Core;
 
-namespace FloodAreaExtension
+namespace FloodAreaExtension.Core
 {
     /// <summary>
     /// Summary description for FloodAreaExtension.

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Quarefen.FloodArea;
 
 namespace FloodAreaXML {
     [System.Serializable]

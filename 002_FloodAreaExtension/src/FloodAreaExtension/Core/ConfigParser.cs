@@ -1,4 +1,5 @@
 using System;
+using FloodAreaXML;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -99,8 +100,8 @@ namespace FloodAreaExtension.Core
                     // This is always true here, because the enclosing check already requires it.
                     this.configT.CalculationOption.Rainfall = ext.Parameter.FngChBoxBereg;
                     this.configT.AdditionalOptions.RainfallMode = ext.Parameter.FngRBtnQms
-                        ? AdditionalOptions_tRainfallMode.discharge
-                        : AdditionalOptions_tRainfallMode.rainfall;
+                        ? AdditionalOptions_tRainfallMode.QM_S
+                        : AdditionalOptions_tRainfallMode.MM_H;
                     // ChangeExtension with null strips the extension, so the engine gets base
                     // paths: "C:\data\area.tif" becomes "C:\data\area". A null path stays null.
                     this.configT.Paths.DischargeIndex_ras =
@@ -152,11 +153,11 @@ namespace FloodAreaExtension.Core
                 this.configT.Citation.Author = ext.Parameter.Settings_tBoxAutor;
                 this.configT.Citation.Comment = ext.Parameter.Settings_rtBoxComment;
                 this.configT.AdditionalOptions.ContinuemodeHeight = ext.Parameter.CalculateFlood_rBtnContinueGridRelElevation
-                    ? continueMode_t.rel_z
-                    : continueMode_t.abs_z;
+                    ? continueMode_t.relative
+                    : continueMode_t.absolute;
                 this.configT.AdditionalOptions.WaterLevelElevation = ext.Parameter.CalculateFlood_rBtnGelHoheT1
-                    ? AdditionalOptions_tWaterLevelElevation.Item2
-                    : AdditionalOptions_tWaterLevelElevation.Item1;
+                    ? AdditionalOptions_tWaterLevelElevation.relative
+                    : AdditionalOptions_tWaterLevelElevation.absolute;
 
                 // Variable roughness is switched on only when a second roughness raster is named.
                 // The threshold raster is read only in that case.

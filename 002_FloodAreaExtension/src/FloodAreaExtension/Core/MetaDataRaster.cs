@@ -1,4 +1,5 @@
 using System;
+using FloodAreaXML;
 using System.IO;
 using System.Xml.Serialization;
 

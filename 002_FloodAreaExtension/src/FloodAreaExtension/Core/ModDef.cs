@@ -1,4 +1,5 @@
 using System;
+using FloodAreaXML;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;

@@ -49,7 +49,7 @@ namespace FloodAreaExtension.Core
                     else
                     {
                         Utils.Logger.Info("Dongle is not connected, therefor can not run the FloodArea.");
-                        Utils.MsgError(FloodAreaExtension.FloodAreaExt.ResourceManager.GetString("fng_dongelNotConnected"));
+                        Utils.MsgError(FloodAreaExt.ResourceManager.GetString("fng_dongelNotConnected"));
                     }
                 }
             }

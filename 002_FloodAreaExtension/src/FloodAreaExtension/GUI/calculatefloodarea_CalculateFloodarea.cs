@@ -10,7 +10,7 @@ using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Geoprocessing;
-using XMLFiles;
+using FloodAreaXML;
 using FloodAreaExtension.GUI.CustomForms;
 using FloodAreaExtension.Core;
 using System.Drawing.Imaging;
@@ -219,7 +219,7 @@ namespace FloodAreaExtension.GUI
 		{
 
 			// A WRONG or EMPTY licence blocks every further step.
-			if (FloodAreaExt.Pub_lizenz == FloodAreaExt.TypeLizenzversion.WRONG || FloodAreaExt.Pub_lizenz == FloodAreaExt.TypeLizenzversion.EMPTY)
+			if (FloodAreaExt.Pub_lizenz == FloodAreaExt.TypeLizenzversion.WRONG || FloodAreaExt.Pub_lizenz == FloodAreaExt.TypeLizenzversion.NOTSET)
 			{
 				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("erstellinfo_Achtung") + "!! "
 								+ FloodAreaExt.ResourceManager.GetString("stuff_NotValidLizenz"));

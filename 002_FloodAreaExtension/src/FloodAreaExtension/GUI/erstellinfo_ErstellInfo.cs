@@ -1,4 +1,5 @@
 using System;
+using FloodAreaXML;
 using System.Globalization;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Carto;
