@@ -804,7 +804,7 @@ namespace FloodAreaExtension.GUI
 			}
 			catch (Exception exception)
 			{
-				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFalied"));
+				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
 				Utils.Logger.Error(@"calculateFloodarea.getMapUnits -> Exception! Einheit wurde nicht selektiert => m", exception);
 			}
 		}
@@ -1382,7 +1382,7 @@ namespace FloodAreaExtension.GUI
 			{
 				Utils.Logger.Error("Unable to read metadata", error);
 
-				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFalied"));
+				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
 			}
 			#endregion
 		}
@@ -1485,7 +1485,7 @@ namespace FloodAreaExtension.GUI
 			}
 			catch (Exception exc)
 			{
-				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFalied"));
+				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
 				Utils.Logger.Error("Error in calculatefloodarea.cs->readXMLCalcTab2: " + exc.Message, exc);
 			}
 		}
@@ -1520,7 +1520,7 @@ namespace FloodAreaExtension.GUI
 			}
 			catch (Exception exc)
 			{
-				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFalied"));
+				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
 				Utils.Logger.Error(@"Error in calculatefloodarea->readXMLCalcTab1 ", exc);
 			}
 		}
@@ -1710,7 +1710,7 @@ namespace FloodAreaExtension.GUI
 			}
 			catch (Exception exc)
 			{
-				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFalied"));
+				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_canNotReadMeta") + " " + FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
 				Utils.Logger.Error("calculatefloodarea.cs->readXMLCalc(): " + exc.Message, exc);
 			}
 		}
