@@ -41,7 +41,7 @@ namespace FADurchflussTool
             FloodAreaTools.FunctionInfos infos = new FloodAreaTools.FunctionInfos();
             infos.Description = "Calculates the discharge through specified cross-sections.";
             infos.DisplayName = "Calculate Discharge";
-            infos.Name = "Discharge";
+            infos.Name = "Durchfluss";
             return infos;
         }
         /// <summary>
@@ -286,7 +286,7 @@ namespace FADurchflussTool
         /// <param name="message">The messages.</param>
         public void Execute(IArray paramvalues, ITrackCancel trackcancel, IGPEnvironmentManager envMgr, IGPMessages message)
         {
-            IGPMessage errors = (IGPMessage)m_GPUtilities.InternalValidate(m_Parameters, paramvalues, false, false, envMgr);
+            IGPMessage errors = (IGPMessage)m_GPUtilities.InternalValidate(ParameterInfo, paramvalues, false, false, envMgr);
             if (!errors.IsError())
             {
 
