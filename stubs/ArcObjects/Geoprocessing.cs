@@ -1,12 +1,22 @@
 // Stand-in for ArcObjects' ESRI.ArcGIS.Geoprocessing (ArcGIS Desktop is not available here):
 // only the types and members that the product calls.
+using System.Collections.Generic;
+using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 
 namespace ESRI.ArcGIS.Geoprocessing
 {
     public partial interface IGPEnvironmentManager { }
-    public partial interface IGPParameter { }
+    public partial interface IGPParameter
+    {
+        string Name { get; }
+        string DisplayName { get; }
+        IGPDataType DataType { get; }
+        IGPValue Value { get; }
+        esriGPParameterDirection Direction { get; }
+        esriGPParameterType ParameterType { get; }
+    }
     public partial interface IEnumGPEnvironment { }
 
     public partial interface IGPFunction
@@ -54,5 +64,127 @@ namespace ESRI.ArcGIS.Geoprocessing
         private int position;
         public IGPName Next() { return position < items.Count ? (IGPName)items[position++] : null; }
         public void Reset() { position = 0; }
+    }
+
+    public enum esriGPParameterDirection { esriGPParameterDirectionInput = 1, esriGPParameterDirectionOutput = 2 }
+    public enum esriGPParameterType { esriGPParameterTypeRequired = 0, esriGPParameterTypeOptional = 1, esriGPParameterTypeDerived = 2 }
+
+    public partial interface IGPParameter3 : IGPParameter { }
+
+    public partial interface IGPParameterEdit3
+    {
+        string Name { get; set; }
+        string DisplayName { get; set; }
+        IGPDataType DataType { get; set; }
+        IGPValue Value { get; set; }
+        esriGPParameterDirection Direction { get; set; }
+        esriGPParameterType ParameterType { get; set; }
+        void AddDependency(string dependency);
+    }
+
+    /// <summary>A tool parameter: its description and the value the host fills in.</summary>
+    public partial class GPParameterClass : IGPParameter3, IGPParameterEdit3
+    {
+        private readonly List<string> dependencies = new List<string>();
+        public string Name { get; set; }
+        public string DisplayName { get; set; }
+        public IGPDataType DataType { get; set; }
+        public IGPValue Value { get; set; }
+        public esriGPParameterDirection Direction { get; set; }
+        public esriGPParameterType ParameterType { get; set; }
+        public void AddDependency(string dependency) { dependencies.Add(dependency); }
+    }
+
+    public partial interface IGPMultiValueType : IGPDataType
+    {
+        IGPDataType MemberDataType { get; set; }
+    }
+
+    public partial interface IGPMultiValue
+    {
+        IGPDataType MemberDataType { get; set; }
+        int Count { get; }
+        IGPValue get_Value(int index);
+        void AddValue(IGPValue value);
+    }
+
+    /// <summary>The multi-value type: its text is the members' texts separated by ";".</summary>
+    public partial class GPMultiValueTypeClass : IGPMultiValueType
+    {
+        public IGPDataType MemberDataType { get; set; }
+        public IGPValue CreateValue(string text)
+        {
+            GPMultiValueClass value = new GPMultiValueClass();
+            value.MemberDataType = MemberDataType;
+            value.SetAsText(text);
+            return value;
+        }
+    }
+
+    public partial class GPMultiValueClass : IGPMultiValue, IGPValue
+    {
+        private readonly List<IGPValue> values = new List<IGPValue>();
+        public IGPDataType MemberDataType { get; set; }
+        public int Count { get { return values.Count; } }
+        public IGPValue get_Value(int index) { return values[index]; }
+        public void AddValue(IGPValue value) { values.Add(value); }
+        public string GetAsText() { return string.Join(";", values.ConvertAll(v => v.GetAsText())); }
+        public IGPMessage SetAsText(string text)
+        {
+            values.Clear();
+            foreach (string member in text.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+                values.Add(MemberDataType.CreateValue(member.Trim()));
+            return new GPMessageClass();
+        }
+    }
+
+    public partial class GPLong : GPTextValue { }
+    public partial class GPLongType : GPTextType<GPLong> { }
+    public partial class GPDouble : GPTextValue { }
+    public partial class GPDoubleType : GPTextType<GPDouble> { }
+
+    /// <summary>A raster layer as a tool value (ArcToolbox's layer choice).</summary>
+    public partial interface IGPRasterDataLayer { }
+
+    public partial interface IGPUtilities
+    {
+        IGPMessages InternalValidate(IArray paramInfo, IArray paramvalues, bool updateValues, bool isFullValidate, IGPEnvironmentManager envMgr);
+        IGPValue UnpackGPValue(object param);
+        IFeatureClass OpenFeatureClassFromString(string catalogPath);
+        IRasterDataset OpenRasterDatasetFromString(string catalogPath);
+        void DecodeRasterLayer(IGPValue value, out IRasterDataset rasterDataset);
+    }
+
+    /// <summary>Parameter checks and opening of the data that tool values name (shapefiles through OGR,
+    /// rasters through GDAL).</summary>
+    public partial class GPUtilitiesClass : IGPUtilities
+    {
+        /// <summary>Every required parameter (as the tool describes it in paramInfo) must have a value.</summary>
+        public IGPMessages InternalValidate(IArray paramInfo, IArray paramvalues, bool updateValues, bool isFullValidate, IGPEnvironmentManager envMgr)
+        {
+            GPMessagesClass messages = new GPMessagesClass();
+            for (int i = 0; i < paramInfo.Count; i++)
+            {
+                IGPParameter info = (IGPParameter)paramInfo.get_Element(i);
+                IGPValue value = i < paramvalues.Count ? ((IGPParameter)paramvalues.get_Element(i)).Value : null;
+                if (info.ParameterType == esriGPParameterType.esriGPParameterTypeRequired && (value == null || value.GetAsText() == ""))
+                    messages.AddError(735, info.DisplayName + ": Value is required");
+            }
+            return messages;
+        }
+
+        public IGPValue UnpackGPValue(object param)
+        {
+            return param is IGPParameter ? ((IGPParameter)param).Value : (IGPValue)param;
+        }
+
+        public IFeatureClass OpenFeatureClassFromString(string catalogPath) { return ShapefileFeatureClass.Open(catalogPath); }
+
+        public IRasterDataset OpenRasterDatasetFromString(string catalogPath) { return RasterDataset.Open(catalogPath); }
+
+        public void DecodeRasterLayer(IGPValue value, out IRasterDataset rasterDataset)
+        {
+            rasterDataset = RasterDataset.Open(value.GetAsText());
+        }
     }
 }
