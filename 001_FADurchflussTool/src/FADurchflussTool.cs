@@ -209,7 +209,7 @@ namespace FADurchflussTool
                     if (!(pValue is IGPRasterDataLayer))
                     {
                         string path = pValue.GetAsText();
-                        int index = path.LastIndexOf(@"\");
+                        int index = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         path = path.Remove(index, path.Length - index);// /I_1000/kombi
 
                         string testForFileDir = path + @"\d" + createSequenzNr(startID, countParamID, "");
