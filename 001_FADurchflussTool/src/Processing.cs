@@ -23,8 +23,8 @@ namespace FADurchflussTool
     /// - Grids: the selected grid o#### holds the water depth [m], its time is #### x zStep [min]. Its partners v####
     ///   (speed [m/s]) and d#### (direction) have the same number and extension and lie beside it (where Validate looks
     ///   for them) or in the engine's folders ..\velocity and ..\direction.
-    /// - Angles in degrees, geographic: 0 = north, clockwise (as the extension turns its flow-direction arrows by them).
-    ///   A direction grid holds the direction the water flows to; dir = its value + angCorrection.
+    /// - Angles in degrees, geographic: 0 = north, clockwise, as the engine writes its direction grids (the direction
+    ///   the water flows to) and the extension turns its flow-direction arrows; dir = grid value + angCorrection.
     /// - Sample points: each part of a line is cut into equal pieces no longer than the depth grid's cell size; a piece
     ///   is sampled at its centre and stands for its length (flowWidth).
     /// - flow = depth x speed x flowWidth x cos(dir - WNormale) [m³/s], WNormale = direction of the line's right-hand
