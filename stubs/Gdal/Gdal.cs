@@ -112,7 +112,6 @@ namespace OSGeo.GDAL
         public void GetGeoTransform(double[] argout) { GDALGetGeoTransform(Ptr, argout); }
         public void SetGeoTransform(double[] argin) { Check(GDALSetGeoTransform(Ptr, argin)); }
         public Band GetRasterBand(int nBand) { return new Band(Check(GDALGetRasterBand(Ptr, nBand)), this); }
-        public void FlushCache() { GDALFlushCache(Ptr); }
 
         [DllImport("gdal")] static extern void GDALClose(IntPtr ds);
         [DllImport("gdal")] static extern int GDALGetRasterXSize(IntPtr ds);
@@ -123,7 +122,6 @@ namespace OSGeo.GDAL
         [DllImport("gdal")] static extern int GDALGetGeoTransform(IntPtr ds, [Out] double[] gt);
         [DllImport("gdal")] static extern int GDALSetGeoTransform(IntPtr ds, double[] gt);
         [DllImport("gdal")] static extern IntPtr GDALGetRasterBand(IntPtr ds, int n);
-        [DllImport("gdal")] static extern void GDALFlushCache(IntPtr ds);
     }
 
     /// <summary>A band, owned by its dataset. pixelSpace/lineSpace are in bytes (0 = packed), as in GDALRasterIO.</summary>
@@ -132,24 +130,16 @@ namespace OSGeo.GDAL
         internal Band(IntPtr p, Dataset ds) : base(p, false, ds) { }
         internal override void Free(IntPtr p) { }
 
-        public DataType DataType { get { return GDALGetRasterDataType(Ptr); } }
-        public int XSize { get { return GDALGetRasterBandXSize(Ptr); } }
-        public int YSize { get { return GDALGetRasterBandYSize(Ptr); } }
         public void GetNoDataValue(out double val, out int hasval) { val = GDALGetRasterNoDataValue(Ptr, out hasval); }
         public void SetNoDataValue(double d) { Check(GDALSetRasterNoDataValue(Ptr, d)); }
 
         public void ReadRaster(int xOff, int yOff, int xSize, int ySize, double[] buffer, int buf_xSize, int buf_ySize, int pixelSpace, int lineSpace)
         { Check(GDALRasterIO(Ptr, 0, xOff, yOff, xSize, ySize, buffer, buf_xSize, buf_ySize, DataType.GDT_Float64, pixelSpace, lineSpace)); }
-        public void ReadRaster(int xOff, int yOff, int xSize, int ySize, float[] buffer, int buf_xSize, int buf_ySize, int pixelSpace, int lineSpace)
-        { Check(GDALRasterIO(Ptr, 0, xOff, yOff, xSize, ySize, buffer, buf_xSize, buf_ySize, DataType.GDT_Float32, pixelSpace, lineSpace)); }
         public void WriteRaster(int xOff, int yOff, int xSize, int ySize, double[] buffer, int buf_xSize, int buf_ySize, int pixelSpace, int lineSpace)
         { Check(GDALRasterIO(Ptr, 1, xOff, yOff, xSize, ySize, buffer, buf_xSize, buf_ySize, DataType.GDT_Float64, pixelSpace, lineSpace)); }
         public void WriteRaster(int xOff, int yOff, int xSize, int ySize, float[] buffer, int buf_xSize, int buf_ySize, int pixelSpace, int lineSpace)
         { Check(GDALRasterIO(Ptr, 1, xOff, yOff, xSize, ySize, buffer, buf_xSize, buf_ySize, DataType.GDT_Float32, pixelSpace, lineSpace)); }
 
-        [DllImport("gdal")] static extern DataType GDALGetRasterDataType(IntPtr b);
-        [DllImport("gdal")] static extern int GDALGetRasterBandXSize(IntPtr b);
-        [DllImport("gdal")] static extern int GDALGetRasterBandYSize(IntPtr b);
         [DllImport("gdal")] static extern double GDALGetRasterNoDataValue(IntPtr b, out int success);
         [DllImport("gdal")] static extern int GDALSetRasterNoDataValue(IntPtr b, double d);
         [DllImport("gdal")] static extern int GDALRasterIO(IntPtr b, int rw, int x, int y, int xs, int ys, [In, Out] double[] buf, int bx, int by, DataType t, int ps, int ls);

@@ -54,7 +54,6 @@ namespace OSGeo.OGR
         internal DataSource(IntPtr p) : base(p, true, null) { }
         internal override void Free(IntPtr p) { OGR_DS_Destroy(p); }
 
-        public int GetLayerCount() { return OGR_DS_GetLayerCount(Ptr); }
         public Layer GetLayerByIndex(int index) { return new Layer(Check(OGR_DS_GetLayer(Ptr, index)), this); }
 
         public Layer CreateLayer(string name, OSR.SpatialReference srs, wkbGeometryType geom_type, string[] options)
@@ -63,7 +62,6 @@ namespace OSGeo.OGR
         }
 
         [DllImport("gdal")] static extern void OGR_DS_Destroy(IntPtr ds);
-        [DllImport("gdal")] static extern int OGR_DS_GetLayerCount(IntPtr ds);
         [DllImport("gdal")] static extern IntPtr OGR_DS_GetLayer(IntPtr ds, int i);
         [DllImport("gdal")] static extern IntPtr OGR_DS_CreateLayer(IntPtr ds, string name, IntPtr srs, wkbGeometryType t, string[] options);
     }
@@ -75,11 +73,9 @@ namespace OSGeo.OGR
         internal override void Free(IntPtr p) { }
 
         public wkbGeometryType GetGeomType() { return OGR_L_GetGeomType(Ptr); }
-        public void ResetReading() { OGR_L_ResetReading(Ptr); }
         public FeatureDefn GetLayerDefn() { return new FeatureDefn(OGR_L_GetLayerDefn(Ptr), this); }
         public int CreateField(FieldDefn field_def, int approx_ok) { return OGR_L_CreateField(Ptr, field_def.Ptr, approx_ok); }
         public int CreateFeature(Feature feature) { return OGR_L_CreateFeature(Ptr, feature.Ptr); }
-        public long GetFeatureCount(int force) { return OGR_L_GetFeatureCount(Ptr, force); }
 
         /// <summary>The next feature, the caller's own; null at the end.</summary>
         public Feature GetNextFeature()
@@ -95,11 +91,9 @@ namespace OSGeo.OGR
         }
 
         [DllImport("gdal")] static extern wkbGeometryType OGR_L_GetGeomType(IntPtr l);
-        [DllImport("gdal")] static extern void OGR_L_ResetReading(IntPtr l);
         [DllImport("gdal")] static extern IntPtr OGR_L_GetLayerDefn(IntPtr l);
         [DllImport("gdal")] static extern int OGR_L_CreateField(IntPtr l, IntPtr fld, int approx);
         [DllImport("gdal")] static extern int OGR_L_CreateFeature(IntPtr l, IntPtr f);
-        [DllImport("gdal")] static extern long OGR_L_GetFeatureCount(IntPtr l, int force);
         [DllImport("gdal")] static extern IntPtr OGR_L_GetNextFeature(IntPtr l);
         [DllImport("gdal")] static extern IntPtr OGR_L_GetSpatialRef(IntPtr l);
     }
@@ -112,11 +106,9 @@ namespace OSGeo.OGR
 
         public int GetFieldCount() { return OGR_FD_GetFieldCount(Ptr); }
         public FieldDefn GetFieldDefn(int i) { return new FieldDefn(Check(OGR_FD_GetFieldDefn(Ptr, i)), this); }
-        public int GetFieldIndex(string field_name) { return OGR_FD_GetFieldIndex(Ptr, field_name); }
 
         [DllImport("gdal")] static extern int OGR_FD_GetFieldCount(IntPtr fd);
         [DllImport("gdal")] static extern IntPtr OGR_FD_GetFieldDefn(IntPtr fd, int i);
-        [DllImport("gdal")] static extern int OGR_FD_GetFieldIndex(IntPtr fd, string name);
     }
 
     public class FieldDefn : GdalHandle
@@ -150,11 +142,7 @@ namespace OSGeo.OGR
         public double GetFieldAsDouble(int id) { return OGR_F_GetFieldAsDouble(Ptr, id); }
         public double GetFieldAsDouble(string name) { return GetFieldAsDouble(Index(name)); }
         public string GetFieldAsString(int id) { return Str(OGR_F_GetFieldAsString(Ptr, id)); }
-        public string GetFieldAsString(string name) { return GetFieldAsString(Index(name)); }
         public int GetFieldAsInteger(int id) { return OGR_F_GetFieldAsInteger(Ptr, id); }
-        public void SetField(string name, double value) { OGR_F_SetFieldDouble(Ptr, Index(name), value); }
-        public void SetField(string name, int value) { OGR_F_SetFieldInteger(Ptr, Index(name), value); }
-        public void SetField(string name, string value) { OGR_F_SetFieldString(Ptr, Index(name), value); }
 
         /// <summary>The feature's own geometry (null when it has none).</summary>
         public Geometry GetGeometryRef()
@@ -179,9 +167,6 @@ namespace OSGeo.OGR
         [DllImport("gdal")] static extern double OGR_F_GetFieldAsDouble(IntPtr f, int i);
         [DllImport("gdal")] static extern IntPtr OGR_F_GetFieldAsString(IntPtr f, int i);
         [DllImport("gdal")] static extern int OGR_F_GetFieldAsInteger(IntPtr f, int i);
-        [DllImport("gdal")] static extern void OGR_F_SetFieldDouble(IntPtr f, int i, double v);
-        [DllImport("gdal")] static extern void OGR_F_SetFieldInteger(IntPtr f, int i, int v);
-        [DllImport("gdal")] static extern void OGR_F_SetFieldString(IntPtr f, int i, string v);
     }
 
     public class Geometry : GdalHandle
