@@ -47,7 +47,15 @@ namespace TestedenHasen
                 this.sfield.calc();
                 this.mega.calc();
                 this.shock.calc();
-                this.setPropertyThreadSafe(n => n.Update());
+                try
+                {
+                    this.setPropertyThreadSafe(n => n.Update());
+                }
+                catch (InvalidOperationException)
+                {
+                    // Invoke throws once the window is closed; the loop ends with the window.
+                    return;
+                }
                 // A 50 ms pause gives about 20 logic steps per second.
                 Thread.Sleep(50);
             }
