@@ -10,3 +10,34 @@ namespace ESRI.ArcGIS.ADF.CATIDs
         public static void Unregister(string regKey) { }
     }
 }
+
+namespace ESRI.ArcGIS.ADF.CATIDs
+{
+    public static partial class MxExtension
+    {
+        public static void Register(string regKey) { }
+        public static void Unregister(string regKey) { }
+    }
+
+    public static partial class MxCommands
+    {
+        public static void Register(string regKey) { }
+        public static void Unregister(string regKey) { }
+    }
+
+    public static partial class MxCommandBars
+    {
+        public static void Register(string regKey) { }
+        public static void Unregister(string regKey) { }
+    }
+}
+
+namespace ESRI.ArcGIS.ADF
+{
+    /// <summary>Releases the objects it manages when disposed (managed objects need nothing).</summary>
+    public partial class ComReleaser : System.IDisposable
+    {
+        public void ManageLifetime(object o) { }
+        public void Dispose() { }
+    }
+}

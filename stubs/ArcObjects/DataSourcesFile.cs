@@ -14,6 +14,8 @@ namespace ESRI.ArcGIS.DataSourcesFile
 
     public partial class ShapefileWorkspaceFactoryClass : ShapefileWorkspaceFactory
     {
+        public bool IsWorkspace(string fileName) { return Directory.Exists(fileName); }
+
         public IWorkspace OpenFromFile(string fileName, int hWnd)
         {
             if (!Directory.Exists(fileName)) throw new COMException("Folder not found: " + fileName);
@@ -26,6 +28,11 @@ namespace ESRI.ArcGIS.DataSourcesFile
     {
         private readonly string folder;
         internal ShapefileWorkspace(string folder) { this.folder = folder; }
+
+        public string PathName { get { return folder; } }
+
+        /// <summary>A folder of shapefiles holds no raster datasets.</summary>
+        public IEnumDataset get_Datasets(esriDatasetType datasetType) { return new ESRI.ArcGIS.DataSourcesRaster.EnumDataset(new System.Collections.Generic.List<IDataset>()); }
 
         private string PathOf(string name) { return Path.Combine(folder, name.EndsWith(".shp") ? name : name + ".shp"); }
 

@@ -2,6 +2,8 @@
 // only the types and members that the product calls.
 using System.Collections.Generic;
 using ESRI.ArcGIS.DataSourcesRaster;
+using System.Linq;
+using System.Runtime.InteropServices;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
 
@@ -186,5 +188,71 @@ namespace ESRI.ArcGIS.Geoprocessing
         {
             rasterDataset = RasterDataset.Open(value.GetAsText());
         }
+    }
+}
+
+namespace ESRI.ArcGIS.Geoprocessing
+{
+    public partial interface IGeoProcessorResult
+    {
+        esriJobStatus Status { get; }
+    }
+
+    public partial class GeoProcessorResult : IGeoProcessorResult
+    {
+        public esriJobStatus Status { get; internal set; }
+    }
+
+    public partial interface IGpEnumList
+    {
+        string Next();
+        void Reset();
+    }
+
+    /// <summary>Names walked one by one; "" after the last.</summary>
+    public partial class GpEnumList : IGpEnumList
+    {
+        private readonly List<string> names;
+        private int position;
+        internal GpEnumList(IEnumerable<string> names) { this.names = names.ToList(); }
+        public string Next() { return position < names.Count ? names[position++] : ""; }
+        public void Reset() { position = 0; }
+    }
+
+    public partial interface IGPTool
+    {
+        string Name { get; }
+        string PathName { get; }
+    }
+
+    public partial interface IEnumGPTool
+    {
+        IGPTool Next();
+        void Reset();
+    }
+
+    public partial interface IGPToolbox
+    {
+        string Alias { get; }
+        string PathName { get; }
+        IEnumGPTool Tools { get; }
+    }
+
+    public partial interface IEnumGPToolbox
+    {
+        IGPToolbox Next();
+        void Reset();
+    }
+
+    public partial interface IToolboxWorkspace
+    {
+        IEnumGPToolbox Toolboxes { get; }
+    }
+
+    /// <summary>Toolbox workspaces are folders of ArcGIS toolboxes, which do not exist here.</summary>
+    public partial class ToolboxWorkspaceFactoryClass : IWorkspaceFactory
+    {
+        public bool IsWorkspace(string fileName) { return false; }
+        public IWorkspace OpenFromFile(string fileName, int hWnd) { throw new COMException("No toolbox workspace: " + fileName); }
     }
 }

@@ -53,7 +53,7 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         /// <summary>Opens a raster file read-only; a file GDAL cannot open throws a COMException, as ArcObjects does.</summary>
         internal static RasterDataset Open(string path)
         {
-            Dataset dataset = System.IO.File.Exists(path) || System.IO.Directory.Exists(path) ? OSGeo.GDAL.Gdal.Open(path, Access.GA_ReadOnly) : null;
+            Dataset dataset = System.IO.File.Exists(path) || System.IO.Directory.Exists(path) ? OSGeo.GDAL.Gdal.Open(path.Replace('\\', '/'), Access.GA_ReadOnly) : null;
             if (dataset == null) throw new COMException("Failed to open raster dataset " + path);
             return new RasterDataset(path, dataset);
         }

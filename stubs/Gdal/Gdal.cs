@@ -91,6 +91,9 @@ namespace OSGeo.GDAL
         internal Driver(IntPtr p) : base(p, false, null) { }
         internal override void Free(IntPtr p) { }
 
+        public string ShortName { get { return Str(GDALGetDriverShortName(Ptr)); } }
+        [DllImport("gdal")] static extern IntPtr GDALGetDriverShortName(IntPtr drv);
+
         public Dataset Create(string path, int xsize, int ysize, int bands, DataType type, string[] options)
         {
             return new Dataset(Check(GDALCreate(Ptr, path, xsize, ysize, bands, type, List(options))));
@@ -112,6 +115,7 @@ namespace OSGeo.GDAL
         public void GetGeoTransform(double[] argout) { GDALGetGeoTransform(Ptr, argout); }
         public void SetGeoTransform(double[] argin) { Check(GDALSetGeoTransform(Ptr, argin)); }
         public Band GetRasterBand(int nBand) { return new Band(Check(GDALGetRasterBand(Ptr, nBand)), this); }
+        public Driver GetDriver() { return new Driver(GDALGetDatasetDriver(Ptr)); }
 
         [DllImport("gdal")] static extern void GDALClose(IntPtr ds);
         [DllImport("gdal")] static extern int GDALGetRasterXSize(IntPtr ds);
@@ -122,6 +126,7 @@ namespace OSGeo.GDAL
         [DllImport("gdal")] static extern int GDALGetGeoTransform(IntPtr ds, [Out] double[] gt);
         [DllImport("gdal")] static extern int GDALSetGeoTransform(IntPtr ds, double[] gt);
         [DllImport("gdal")] static extern IntPtr GDALGetRasterBand(IntPtr ds, int n);
+        [DllImport("gdal")] static extern IntPtr GDALGetDatasetDriver(IntPtr ds);
     }
 
     /// <summary>A band, owned by its dataset. pixelSpace/lineSpace are in bytes (0 = packed), as in GDALRasterIO.</summary>
@@ -130,6 +135,7 @@ namespace OSGeo.GDAL
         internal Band(IntPtr p, Dataset ds) : base(p, false, ds) { }
         internal override void Free(IntPtr p) { }
 
+        public DataType DataType { get { return GDALGetRasterDataType(Ptr); } }
         public void GetNoDataValue(out double val, out int hasval) { val = GDALGetRasterNoDataValue(Ptr, out hasval); }
         public void SetNoDataValue(double d) { Check(GDALSetRasterNoDataValue(Ptr, d)); }
 
@@ -140,6 +146,7 @@ namespace OSGeo.GDAL
         public void WriteRaster(int xOff, int yOff, int xSize, int ySize, float[] buffer, int buf_xSize, int buf_ySize, int pixelSpace, int lineSpace)
         { Check(GDALRasterIO(Ptr, 1, xOff, yOff, xSize, ySize, buffer, buf_xSize, buf_ySize, DataType.GDT_Float32, pixelSpace, lineSpace)); }
 
+        [DllImport("gdal")] static extern DataType GDALGetRasterDataType(IntPtr b);
         [DllImport("gdal")] static extern double GDALGetRasterNoDataValue(IntPtr b, out int success);
         [DllImport("gdal")] static extern int GDALSetRasterNoDataValue(IntPtr b, double d);
         [DllImport("gdal")] static extern int GDALRasterIO(IntPtr b, int rw, int x, int y, int xs, int ys, [In, Out] double[] buf, int bx, int by, DataType t, int ps, int ls);
@@ -156,9 +163,19 @@ namespace OSGeo.OSR
         internal override void Free(IntPtr p) { OSRRelease(p); }
 
         public int IsSame(SpatialReference rhs) { return OSRIsSame(Ptr, rhs.Ptr); }
+        public int IsProjected() { return OSRIsProjected(Ptr); }
+        public int IsGeographic() { return OSRIsGeographic(Ptr); }
+        public string GetAttrValue(string name, int child) { return Str(OSRGetAttrValue(Ptr, name, child)); }
+        public string GetAuthorityCode(string key) { return Str(OSRGetAuthorityCode(Ptr, key)); }
+        public double GetLinearUnits() { IntPtr name; return OSRGetLinearUnits(Ptr, out name); }
 
         [DllImport("gdal")] static extern IntPtr OSRNewSpatialReference(string wkt);
         [DllImport("gdal")] static extern void OSRRelease(IntPtr srs);
         [DllImport("gdal")] static extern int OSRIsSame(IntPtr a, IntPtr b);
+        [DllImport("gdal")] static extern int OSRIsProjected(IntPtr srs);
+        [DllImport("gdal")] static extern int OSRIsGeographic(IntPtr srs);
+        [DllImport("gdal")] static extern IntPtr OSRGetAttrValue(IntPtr srs, string name, int child);
+        [DllImport("gdal")] static extern IntPtr OSRGetAuthorityCode(IntPtr srs, string key);
+        [DllImport("gdal")] static extern double OSRGetLinearUnits(IntPtr srs, out IntPtr name);
     }
 }

@@ -7,7 +7,7 @@ using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ArcMapUI;
-using ESRI.ArcGIS.systemUI;
+using ESRI.ArcGIS.SystemUI;
 using FloodAreaExtension.Core;
 using FloodAreaExtension.Properties;
 using FloodAreaExtension.GUI;

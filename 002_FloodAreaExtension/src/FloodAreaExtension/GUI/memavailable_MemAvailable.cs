@@ -142,7 +142,7 @@ namespace FloodAreaExtension.GUI
 						// plane loop
 						for (int plane = 0; plane < pixelBlock3.Planes; plane++)
 						{
-							Array pixels = pixelBlock3.get_PixelDataByRef(plane);
+							System.Array pixels = pixelBlock3.get_PixelDataByRef(plane);
 							rstPixelType pixelType = pixelBlock3.get_PixelType(plane);
 
 							// height loop
