@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FloodAreaExtension.Core;
+using FloodAreaExtension.GUI;
+using TestedenHasen;
+using Xunit;
+
+namespace FloodArea.Tests
+{
+    public class EasterEggTests
+    {
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Key(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        [Fact]
+        public void F12OnTheProgressCloseButtonOpensTheAnimatedEggThatEscCloses()
+        {
+            ArcMapHost.Start().Close();
+            var progress = new calculationProgress(new CalculationControl());
+            progress.Show();
+            Key(progress.Controls.Find("calculationProgress_btnClose", true).Single(), Keys.F12);
+            var egg = Application.OpenForms.OfType<MasterCoreFluxDispatcher>().Single();
+            object mega = Field(egg, "mega");
+            int x = (int)Field(mega, "x");
+            float angle = (float)Field(mega, "angle");
+            Bitmap first = null;
+            bool animated = false;
+
+            var steps = new System.Windows.Forms.Timer { Interval = 300 };
+            int tick = 0;
+            steps.Tick += (s, e) =>
+            {
+                tick++;
+                if (tick == 1) first = (Bitmap)((Bitmap)Field(egg, "backbuffer")).Clone();
+                if (tick == 2)
+                {
+                    Bitmap now = (Bitmap)Field(egg, "backbuffer");
+                    animated = Enumerable.Range(0, 50).Any(i => first.GetPixel(i * 8 % now.Width, i * 6 % now.Height) != now.GetPixel(i * 8 % now.Width, i * 6 % now.Height));
+                    Key(egg, Keys.Left);
+                    Key(egg, Keys.Escape);
+                }
+                if (tick == 4) { steps.Stop(); Application.ExitThread(); }
+            };
+            steps.Start();
+            Application.Run();
+
+            Assert.True(animated);
+            Assert.NotEqual(angle, (float)Field(mega, "angle"));
+            Assert.True((int)Field(mega, "x") < x);
+            Assert.True(egg.IsDisposed);
+            Assert.True(((Thread)Field(egg, "logictThread")).Join(2000));
+            progress.Close();
+        }
+    }
+}
