@@ -49,6 +49,7 @@ namespace ESRI.ArcGIS.Carto
                     g.DrawImage(image, target);
                 }
             }
+            DrawFeatures(g, bounds, xMin, yMax, scale);
         }
 
         private static Bitmap Image(RasterDataset dataset, RasterRendererBase renderer, int alpha)
