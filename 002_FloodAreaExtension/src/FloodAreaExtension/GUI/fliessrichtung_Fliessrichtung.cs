@@ -472,11 +472,11 @@ namespace FloodAreaExtension.GUI
                         }
                         pClsBrkRend.Field = "vel";
                         // Each break is the upper bound of its class, and MinimumBreak is the
-                        // lower bound of the first class. The classes are therefore 0–0, 0–2, 2–3,
-                        // 3–4 and 4–5.
+                        // lower bound of the first class. The classes are therefore 0–1, 1–2, 2–3,
+                        // 3–4 and above 4.
                         pClsBrkRend.MinimumBreak = 0;	// Min
                         pClsBrkRend.BreakCount = 5;
-                        pClsBrkRend.set_Break(0, 0);
+                        pClsBrkRend.set_Break(0, 1);
                         pClsBrkRend.set_Label(0, "< 1");
                         pClsBrkRend.set_Break(1, 2);
                         pClsBrkRend.set_Label(1, "1 < x < 2");
@@ -484,7 +484,7 @@ namespace FloodAreaExtension.GUI
                         pClsBrkRend.set_Label(2, "2 < x < 3");
                         pClsBrkRend.set_Break(3, 4);
                         pClsBrkRend.set_Label(3, "3 < x < 4");
-                        pClsBrkRend.set_Break(4, 5);
+                        pClsBrkRend.set_Break(4, double.MaxValue);
                         pClsBrkRend.set_Label(4, "> 4");
                         for (int i = 0; i <= 4; i++)
                         {
