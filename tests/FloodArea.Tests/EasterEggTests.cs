@@ -35,22 +35,23 @@ namespace FloodArea.Tests
             int x = (int)Field(mega, "x");
             float angle = (float)Field(mega, "angle");
             Bitmap first = null;
-            bool animated = false;
+            bool animated = false, sent = false;
 
-            var steps = new System.Windows.Forms.Timer { Interval = 300 };
+            var steps = new System.Windows.Forms.Timer { Interval = 200 };
             int tick = 0;
             steps.Tick += (s, e) =>
             {
                 tick++;
-                if (tick == 1) first = (Bitmap)((Bitmap)Field(egg, "backbuffer")).Clone();
-                if (tick == 2)
+                if (sent) { steps.Stop(); Application.ExitThread(); return; }
+                Bitmap now = (Bitmap)Field(egg, "backbuffer");
+                if (first == null) { first = (Bitmap)now.Clone(); return; }
+                animated = Enumerable.Range(0, 400).Any(i => first.GetPixel(i * 7 % now.Width, i * 13 % now.Height) != now.GetPixel(i * 7 % now.Width, i * 13 % now.Height));
+                if (animated || tick > 25)
                 {
-                    Bitmap now = (Bitmap)Field(egg, "backbuffer");
-                    animated = Enumerable.Range(0, 50).Any(i => first.GetPixel(i * 8 % now.Width, i * 6 % now.Height) != now.GetPixel(i * 8 % now.Width, i * 6 % now.Height));
                     Key(egg, Keys.Left);
                     Key(egg, Keys.Escape);
+                    sent = true;
                 }
-                if (tick == 4) { steps.Stop(); Application.ExitThread(); }
             };
             steps.Start();
             Application.Run();
