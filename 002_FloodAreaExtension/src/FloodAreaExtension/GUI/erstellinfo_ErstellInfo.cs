@@ -482,7 +482,7 @@ namespace FloodAreaExtension.GUI
                     {
 
                         MetaDataRaster gridMeta = new MetaDataRaster(rasterPfad);
-                        metadata m = gridMeta.Load();
+                        metadata m = gridMeta.Load() ?? throw new Exception("No metadata: " + rasterPfad);
 
                         // Continuing a calculation is offered only for TIFF rasters. For every
                         // other format the button stays disabled.
