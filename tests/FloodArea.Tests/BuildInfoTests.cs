@@ -18,11 +18,12 @@ namespace FloodArea.Tests
         private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-info-" + Guid.NewGuid().ToString("N"))).FullName;
         private readonly string examples = Path.Combine(ArcMapHost.BinDir, "data", "examples");
         private readonly HashSet<Form> driven = new HashSet<Form>();
-        private readonly List<string> Seen = new List<string>();
+        private readonly List<string> seen = new List<string>();
 
         public void Dispose() { Directory.Delete(dir, true); }
 
-        /// <summary>Opens the build info from the menu and, once it shows, selects the grid and goes on with then.</summary>
+        /// <summary>Opens the build info from the menu and, once it shows, selects the grid and goes on with then (after the
+        /// answering tick, so that the message boxes they open are answered too).</summary>
         private void ShowBuildInfo(string grid, Action<Form> then, Func<Form, bool> answer)
         {
             using (var dialogs = new Dialogs(f =>
@@ -41,7 +42,7 @@ namespace FloodArea.Tests
                 var window = ArcMapHost.Start(grid);
                 window.Click(window.Command("erstellinfoCommand"));
                 window.Close();
-                Seen.AddRange(dialogs.Seen);
+                seen.AddRange(dialogs.Seen);
             }
         }
 
@@ -103,7 +104,7 @@ namespace FloodArea.Tests
             }, answer);
             Assert.Equal("Jane Hydro", author);
             Assert.Equal(grid, continueGrid);
-            Assert.Equal(new[] { "Attention: " + FloodAreaExt.ResourceManager.GetString("load_last_layer") }, Seen);
+            Assert.Equal(new[] { "Attention: " + FloodAreaExt.ResourceManager.GetString("load_last_layer") }, seen);
         }
 
         [Fact]
@@ -118,7 +119,7 @@ namespace FloodArea.Tests
                 f.Close();
             }, f => true);
             Assert.False(canContinue);
-            Assert.Equal(new[] { "Error: Error: " + FloodAreaExt.ResourceManager.GetString("erstellinfo_GridNoMeta") }, Seen);
+            Assert.Equal(new[] { "Error: Error: " + FloodAreaExt.ResourceManager.GetString("erstellinfo_GridNoMeta") }, seen);
         }
     }
 }
