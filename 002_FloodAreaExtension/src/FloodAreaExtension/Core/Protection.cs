@@ -66,8 +66,8 @@ namespace FloodAreaExtension.Core
             {
                 Utils.Logger.Debug("A request for the license information was made");
                 UnmanagedLibrary.UnmanagedLibrary library = GetLibrary();
-                // With a null library this throws. The catch below then returns a default
-                // LicenseExport.
+                // With a null library this throws. The catch below then returns a licence that
+                // could not be validated.
                 GetLicStruct funcGetLicStruct = library.GetUnmanagedFunction<GetLicStruct>("getLicStruct");
 
                 IntPtr licPtr = funcGetLicStruct(licenseFile, licNo);
@@ -78,9 +78,9 @@ namespace FloodAreaExtension.Core
             {
                 Utils.MsgError("Getting error from reading getLicStruct function from Protection dll.");
                 Utils.Logger.Error(e.ToString());
-                // Every failure is reported to the user and ends with a default-constructed
-                // LicenseExport.
-                return new LicenseExport();
+                // Every failure is reported to the user and ends with a licence that could not be
+                // validated (a default LicenseExport would read as LIC_OK).
+                return new LicenseExport { licenseStatus = (int)LicenseStatus.LIC_NOTVALIDATED };
             }
         }
 
