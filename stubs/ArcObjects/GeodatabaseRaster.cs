@@ -145,8 +145,8 @@ namespace ESRI.ArcGIS.Geodatabase
         public IRasterStatistics Statistics { get { return statistics; } }
     }
 
-    /// <summary>A block of cells of every band, as arrays [column, row] of the band's pixel type,
-    /// with the NoData mask (1 valid, 0 NoData).</summary>
+    /// <summary>A block of cells of every band, as arrays [column, row] of the band's pixel type
+    /// (NoData cells keep the stored value), with the NoData mask (1 valid, 0 NoData).</summary>
     public partial class PixelBlock : IPixelBlock3
     {
         private readonly System.Array[] planes;
@@ -173,7 +173,7 @@ namespace ESRI.ArcGIS.Geodatabase
                         double v = values[y * width + x];
                         bool valid = !double.IsNaN(v) && v != noData;
                         masks[b][x, y] = (byte)(valid ? 1 : 0);
-                        planes[b].SetValue(Convert.ChangeType(valid ? v : 0, ElementType(types[b])), x, y);
+                        planes[b].SetValue(Convert.ChangeType(v, ElementType(types[b])), x, y);
                     }
             }
         }
