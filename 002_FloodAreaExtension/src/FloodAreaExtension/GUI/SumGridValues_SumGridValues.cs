@@ -190,7 +190,7 @@ namespace FloodAreaExtension.GUI
                     // A total within 0.00001 of zero counts as zero: it is logged as a warning and
                     // returned without area scaling.
                     Utils.Logger.Warn("sumGridValues.sumValues(): sum is 0 for raster " + m_layer.Name + ". Please check your raster data!");
-                    return 0;
+                    summe = 0;
                 }
 
                 Thread.Sleep(10);
