@@ -1,6 +1,6 @@
 // Stand-in for ArcObjects' map drawing (ESRI.ArcGIS.Carto; ArcGIS Desktop is not available
 // here): a plain renderer that draws the visible raster layers of a map, bottom first, each cell
-// in its renderer's colour, over the extent of all of them.
+// in its renderer's colour, over the extent of all of them, and the map's text elements.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -23,14 +23,15 @@ namespace ESRI.ArcGIS.Carto
             }
         }
 
-        /// <summary>Draws the map into the bounds, keeping the map's aspect ratio.</summary>
-        public void Draw(Graphics g, Rectangle bounds)
+        /// <summary>Draws the map into the bounds, keeping the map's aspect ratio, and its text
+        /// elements in 10 point Arial at the resolution.</summary>
+        public void Draw(Graphics g, Rectangle bounds, int dpi = 96)
         {
             List<RasterLayer> rasters = VisibleRasters(Layers).ToList();
             if (rasters.Count == 0) return;
             IEnvelope[] extents = rasters.Select(r => ((Raster)r.Raster).Dataset.Extent).ToArray();
-            double xMin = extents.Min(e => e.XMin), xMax = extents.Max(e => e.XMax);
-            double yMin = extents.Min(e => e.YMin), yMax = extents.Max(e => e.YMax);
+            IEnvelope full = Extent;
+            double xMin = full.XMin, xMax = full.XMax, yMin = full.YMin, yMax = full.YMax;
             double scale = Math.Min(bounds.Width / (xMax - xMin), bounds.Height / (yMax - yMin));
             for (int i = rasters.Count - 1; i >= 0; i--)
             {
@@ -49,6 +50,10 @@ namespace ESRI.ArcGIS.Carto
                     g.DrawImage(image, target);
                 }
             }
+            using (Font font = new Font("Arial", 10f * dpi / 72, GraphicsUnit.Pixel))
+                foreach (TextElementClass text in graphics.Elements.OfType<TextElementClass>())
+                    g.DrawString(text.Text, font, Brushes.Black, bounds.X + (float)((((IPoint)text.Geometry).X - xMin) * scale),
+                        bounds.Y + (float)((yMax - ((IPoint)text.Geometry).Y) * scale));
         }
 
         private static Bitmap Image(RasterDataset dataset, RasterRendererBase renderer, int alpha)
