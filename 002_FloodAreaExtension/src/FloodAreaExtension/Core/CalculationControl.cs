@@ -103,10 +103,10 @@ namespace FloodAreaExtension.Core
         private int StartFloodArea(FloodAreaExt ext)
         {
             floodProcess = new Process();
-            floodProcess.StartInfo.FileName = Utils.FLOODAREAEXE;
+            floodProcess.StartInfo.FileName = (Utils.assemblyFolder + "\\" + Utils.FLOODAREAEXE).Replace('\\', System.IO.Path.DirectorySeparatorChar);
             // The temp directory is concatenated directly, so it must end with a separator:
-            // "C:\tmp\" gives "C:\tmp\fng.xml".
-            floodProcess.StartInfo.Arguments = ext.Parameter.Settings_tBoxTmpDir + "fng.xml";
+            // "C:\tmp\" gives "C:\tmp\fng.xml". Quoted, so that its backslashes reach the engine.
+            floodProcess.StartInfo.Arguments = "\"" + ext.Parameter.Settings_tBoxTmpDir + "fng.xml\"";
             // Output redirection requires UseShellExecute to be false.
             floodProcess.StartInfo.UseShellExecute = false;
             floodProcess.StartInfo.RedirectStandardOutput = true;
@@ -118,6 +118,10 @@ namespace FloodAreaExtension.Core
             floodProcess.StandardOutput.ReadToEnd();
             floodProcess.WaitForExit();
 
+            // Where exit statuses are 0..255 an ErrDict code arrives as its low byte (-100 as 156).
+            foreach (int code in Utils.ErrDict.Keys)
+                if ((code & 0xFF) == floodProcess.ExitCode)
+                    return code;
             return floodProcess.ExitCode;
         }
 

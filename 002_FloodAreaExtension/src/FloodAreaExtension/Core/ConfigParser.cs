@@ -73,6 +73,7 @@ namespace FloodAreaExtension.Core
                 this.configT.GeneralSettings.RasterUnit = 1;
 
                 this.configT.GeneralSettings.TileSizeInPixels = 256;
+                this.configT.GeneralSettings.ImpulsParameterSpecified = true;
                 this.configT.GeneralSettings.ImpulsParameter = 1;
 
                 // A value outside the Int16 range (-32768..32767) throws. The outer catch then
@@ -189,6 +190,7 @@ namespace FloodAreaExtension.Core
                     // hydrographs are enabled only when one is given.
                     if (!string.IsNullOrEmpty(ext.Parameter.FngRComboBoxInfiltrationsteilgebiete))
                     {
+                        this.configT.AdditionalOptions.MultipleInfiltrationHydrographsSpecified = true;
                         this.configT.AdditionalOptions.MultipleInfiltrationHydrographs = true;
                         this.configT.Paths.InfiltrationSubAreaIndex_ras =
                             Path.ChangeExtension(ext.Parameter.FngRComboBoxInfiltrationsteilgebiete, null);

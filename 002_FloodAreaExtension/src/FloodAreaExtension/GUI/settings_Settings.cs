@@ -191,7 +191,7 @@ namespace FloodAreaExtension.GUI
                     {
                         // Grid numbers are zero-padded to four digits, so grid 7 shows as
                         // o0007.tif.
-                        currentFile = m_ext.Parameter.Settings_tBoxDirOutGrid + @"\o" + currentGrid.ToString("D4") + ".tif";
+                        currentFile = m_ext.Parameter.Settings_tBoxDirOutGrid + @"\output\o" + currentGrid.ToString("D4") + ".tif";
                     }
                     // The file name is pushed only when it changes, not on every poll.
                     if (!currentFile.Equals("") && !currentFile.Equals(lastFile))
@@ -550,7 +550,7 @@ namespace FloodAreaExtension.GUI
             // Up to 20 attempts 200 ms apart, about 4 s in all, before the load counts as failed.
             for (int tries = 0; r == false && tries < 20; tries++)
             {
-                r = loadLayers(nrResGrids);
+                r = loadLayers(m_weiterShift + nrResGrids);
                 Application.DoEvents();
                 Thread.Sleep(200);
             }
@@ -744,15 +744,15 @@ namespace FloodAreaExtension.GUI
         }
 
         /// <summary>
-        /// Accepts a drive letter or a leading backslash, followed by a lone backslash or
-        /// backslash-led segments free of / : * ? &lt; &gt; " |. C:\, C:\data\out and
+        /// Accepts an optional drive letter or leading backslash, followed by a lone backslash or
+        /// backslash-led segments free of / : * ? &lt; &gt; " |. C:\, C:\data\out, /data/out and
         /// \\server\share pass; C:, data\out and C:\a:b fail. Forward slashes are converted first,
         /// and the caller's string is left as it was.
         /// </summary>
         public bool isValidFilePath(string path)
         {
             path = path.Replace("/", @"\");
-            var r = new Regex(@"^(([a-zA-Z]\:)|(\\))(\\{1}|((\\{1})[^\\]([^/:*?<>""|]*))+)$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+            var r = new Regex(@"^(([a-zA-Z]\:)|(\\)?)(\\{1}|((\\{1})[^\\]([^/:*?<>""|]*))+)$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
             return r.IsMatch(path);
         }
 
@@ -1271,7 +1271,7 @@ namespace FloodAreaExtension.GUI
                         if ((pLayer is IDataset))
                         {
                             IDataset ds = (IDataset)pLayer;
-                            if ((ds.Workspace.PathName + ds.Name) == tmp)
+                            if ((ds.Workspace.PathName + System.IO.Path.DirectorySeparatorChar + ds.Name) == tmp)
                             {
                                 found = true;
                                 break;
@@ -1564,7 +1564,7 @@ namespace FloodAreaExtension.GUI
                         {
 
                             //Änderungen für Mehrfachberechnung: hinzufüge nur, wenn das entsprechende Grid noch nicht vorhanden ist
-                            if ((settings_TextDirOutGrid.Text + @"\output\o" + string.Format("{0:0000}", d) + ".tif").Equals(rLayer.FilePath, StringComparison.InvariantCultureIgnoreCase))
+                            if (Path.GetFullPath(settings_TextDirOutGrid.Text + @"\output\o" + string.Format("{0:0000}", d) + ".tif").Equals(rLayer.FilePath, StringComparison.InvariantCultureIgnoreCase))
                             {
                                 Oper.AddLayer(_temp_1);
                             }
