@@ -11,11 +11,8 @@ using Xunit;
 
 namespace FloodArea.Tests
 {
-    public class AnimationTests : IDisposable
+    public class AnimationTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-animation-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         /// <summary>Three equal result grids, wet in their lower half, at 20, 40 and 60 minutes: the images
         /// differ only by the simulation time drawn in their dry upper left corner.</summary>
@@ -85,14 +82,8 @@ namespace FloodArea.Tests
         /// <summary>A 4 x 4 result grid of 10 m cells, 1 m deep in its lower half, with its sidecar's simulation time.</summary>
         private string Grid(int number, string time)
         {
-            Gdal.AllRegister();
-            string path = Path.Combine(dir, "o000" + number + ".tif");
-            using (Dataset grid = Gdal.GetDriverByName("GTiff").Create(path, 4, 4, 1, DataType.GDT_Float32, null))
-            {
-                grid.SetGeoTransform(new double[] { 0, 10, 0, 40, 0, -10 });
-                grid.GetRasterBand(1).SetNoDataValue(-9999);
-                grid.GetRasterBand(1).WriteRaster(0, 0, 4, 4, new float[] { -9999, -9999, -9999, -9999, -9999, -9999, -9999, -9999, 1, 1, 1, 1, 1, 1, 1, 1 }, 4, 4, 0, 0);
-            }
+            string path = WriteGrid(Path.Combine(dir, "o000" + number + ".tif"), DataType.GDT_Float32, 10, 0, 40, 4, 4,
+                new double[] { -9999, -9999, -9999, -9999, -9999, -9999, -9999, -9999, 1, 1, 1, 1, 1, 1, 1, 1 }, -9999);
             File.WriteAllText(path + ".xml", "<metadata><FloodArea><OutputSettings><SimulationTimeString>" + time
                 + "</SimulationTimeString></OutputSettings></FloodArea></metadata>");
             return path;

@@ -13,14 +13,11 @@ using Xunit;
 
 namespace FloodArea.Tests
 {
-    public class BuildInfoTests : IDisposable
+    public class BuildInfoTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-info-" + Guid.NewGuid().ToString("N"))).FullName;
         private readonly string examples = Path.Combine(ArcMapHost.BinDir, "data", "examples");
         private readonly HashSet<Form> driven = new HashSet<Form>();
         private readonly List<string> seen = new List<string>();
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         /// <summary>Opens the build info from the menu and, once it shows, selects the grid and goes on with then (after the
         /// answering tick, so that the message boxes they open are answered too).</summary>

@@ -11,17 +11,14 @@ using Xunit;
 
 namespace FloodArea.Tests
 {
-    public class CalculationTests : IDisposable
+    public class CalculationTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-calc-" + Guid.NewGuid().ToString("N"))).FullName;
 
         public CalculationTests()
         {
             foreach (string file in Directory.GetFiles(Path.Combine(ArcMapHost.BinDir, "data", "examples")))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
         }
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         /// <summary>J2: a water-level run from the command through both dialogs loads its six grids, stretched
         /// over their common range with the chosen ramp, as one group.</summary>

@@ -16,11 +16,8 @@ namespace FloodArea.Tests
 {
     /// <summary>The dialogs Assign legend (J6), Sum of grid values (J7) and Available memory (J9),
     /// opened from the FloodArea menu of the ArcMap stand-in and driven through their controls.</summary>
-    public class DialogTests : IDisposable
+    public class DialogTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-dialogs-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         /// <summary>Integer cells 0..11 (cell size 1) without the four NoData cells give 66 - 0 - 3 - 6 - 9 = 48;
         /// float cells 0.5 (2.5 m cells) give 20 x 0.5 x 6.25 = 62.5.</summary>
@@ -152,16 +149,8 @@ namespace FloodArea.Tests
         /// <summary>A grid of cols x rows cells of the given size from (x0, 0) down; negative values are NoData.</summary>
         private string Grid(string name, DataType type, double cell, double x0, int cols, int rows, Func<int, int, double> value)
         {
-            Gdal.AllRegister();
-            string path = Path.Combine(dir, name);
-            using (Dataset grid = Gdal.GetDriverByName("GTiff").Create(path, cols, rows, 1, type, null))
-            {
-                grid.SetGeoTransform(new[] { x0, cell, 0, 0, 0, -cell });
-                grid.GetRasterBand(1).SetNoDataValue(type == DataType.GDT_Byte ? 255 : -1);
-                double[] cells = Enumerable.Range(0, cols * rows).Select(i => value(i % cols, i / cols)).Select(v => v < 0 && type == DataType.GDT_Byte ? 255 : v).ToArray();
-                grid.GetRasterBand(1).WriteRaster(0, 0, cols, rows, cells, cols, rows, 0, 0);
-            }
-            return path;
+            double[] cells = Enumerable.Range(0, cols * rows).Select(i => value(i % cols, i / cols)).Select(v => v < 0 && type == DataType.GDT_Byte ? 255 : v).ToArray();
+            return WriteGrid(Path.Combine(dir, name), type, cell, x0, 0, cols, rows, cells, type == DataType.GDT_Byte ? 255 : -1);
         }
     }
 }

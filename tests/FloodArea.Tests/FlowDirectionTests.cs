@@ -15,9 +15,8 @@ namespace FloodArea.Tests
 {
     /// <summary>The flow-direction shapefile (J8) on a direction and a velocity grid of 2 x 2 cells of 10 m: three
     /// wet cells flowing east at 0.5, 1.5 and 7 m/s, one dry (NaN).</summary>
-    public class FlowDirectionTests : IDisposable
+    public class FlowDirectionTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-flow-" + Guid.NewGuid().ToString("N"))).FullName;
         private readonly ArcMap.MainWindow window;
 
         public FlowDirectionTests()
@@ -27,10 +26,10 @@ namespace FloodArea.Tests
             window = ArcMapHost.Start(Grid("d0001.tif", 90, 90, 90, float.NaN), Grid("v0001.tif", 0.5f, 1.5f, 7, float.NaN));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             window.Close();
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         [Fact]
@@ -110,16 +109,9 @@ namespace FloodArea.Tests
             return Enumerable.Range(0, 4).Select(i => cursor.NextFeature()).TakeWhile(f => f != null).ToArray();
         }
 
-        private string Grid(string name, params float[] values)
+        private string Grid(string name, params double[] values)
         {
-            Gdal.AllRegister();
-            string path = Path.Combine(dir, name);
-            using (Dataset grid = Gdal.GetDriverByName("GTiff").Create(path, 2, 2, 1, DataType.GDT_Float32, null))
-            {
-                grid.SetGeoTransform(new double[] { 0, 10, 0, 20, 0, -10 });
-                grid.GetRasterBand(1).WriteRaster(0, 0, 2, 2, values, 2, 2, 0, 0);
-            }
-            return path;
+            return WriteGrid(Path.Combine(dir, name), DataType.GDT_Float32, 10, 0, 20, 2, 2, values);
         }
     }
 }

@@ -12,11 +12,8 @@ using Xunit;
 
 namespace FloodArea.Tests
 {
-    public class ToolboxTests : IDisposable
+    public class ToolboxTests : TestFolder
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fa-toolbox-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         [Fact]
         public void AbsentPlugInIsReportedAndSkipped()
@@ -102,14 +99,8 @@ namespace FloodArea.Tests
         /// <summary>A 4 x 4 grid of 10 m cells from (0, 40) with one value, as the engine lays them out.</summary>
         private string Grid(string folder, string prefix, int number, float value)
         {
-            Gdal.AllRegister();
             string path = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, folder)).FullName, prefix + number.ToString("0000") + ".tif");
-            using (Dataset grid = Gdal.GetDriverByName("GTiff").Create(path, 4, 4, 1, DataType.GDT_Float32, null))
-            {
-                grid.SetGeoTransform(new double[] { 0, 10, 0, 40, 0, -10 });
-                grid.GetRasterBand(1).WriteRaster(0, 0, 4, 4, Enumerable.Repeat(value, 16).ToArray(), 4, 4, 0, 0);
-            }
-            return path;
+            return WriteGrid(path, DataType.GDT_Float32, 10, 0, 40, 4, 4, Enumerable.Repeat((double)value, 16).ToArray());
         }
 
         private string Shapefile(string name, wkbGeometryType type, params int[][] shapes)
