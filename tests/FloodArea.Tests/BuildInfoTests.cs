@@ -36,7 +36,7 @@ namespace FloodArea.Tests
                 return false;
             }))
             {
-                var window = ArcMapHost.Start(grid);
+                var window = ArcMapHost.Start(grid, Path.Combine(examples, "dem.tif"));
                 window.Click(window.Command("erstellinfoCommand"));
                 window.Close();
                 seen.AddRange(dialogs.Seen);
@@ -82,8 +82,16 @@ namespace FloodArea.Tests
                     return false;
                 }
                 if (!(f is calculatefloodarea_CalculateFloodarea)) return true;
-                continueGrid = Find<RasterComboBox>(f, "calculatefloodarea_ComboBoxMoreGrid").rasterpath();
-                Find<Button>(f, "calculatefloodarea_BtnAbbruch").PerformClick();
+                if (driven.Add(f))
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        continueGrid = Find<RasterComboBox>(f, "calculatefloodarea_ComboBoxMoreGrid").rasterpath();
+                        var model = Find<ComboBox>(f, "calculatefloodarea_ComboBoxModell");
+                        model.SelectedIndex = model.Items.IndexOf("dem.tif");
+                        Find<ComboBox>(f, "calculatefloodarea_ComboBoxHochEinheit").SelectedItem = "meter";
+                        Find<Button>(f, "calculatefloodarea_BtnWeiter").PerformClick();
+                        f.Close();
+                    }));
                 return false;
             };
             ShowBuildInfo(grid, f =>
@@ -101,7 +109,10 @@ namespace FloodArea.Tests
             }, answer);
             Assert.Equal("Jane Hydro", author);
             Assert.Equal(grid, continueGrid);
-            Assert.Equal(new[] { "Attention: " + FloodAreaExt.ResourceManager.GetString("load_last_layer") }, seen);
+            // Weiter passes the grid shown and its shown default, continuing from flood depths.
+            Assert.Equal(grid, MetaDataConfig.Read("FloodArea/CommonInfo/ContinueCalculationGrid"));
+            Assert.Equal("1", MetaDataConfig.Read("FloodArea/CommonInfo/rBtnContinueGridRelElevation"));
+            Assert.Equal(new[] { "Attention: " + FloodAreaExt.ResourceManager.GetString("load_last_layer"), FloodAreaExt.ResourceManager.GetString("settings_Settings") + ": " }, seen);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ArcMap;
 using ESRI.ArcGIS.Carto;
 using FloodAreaExtension.Core;
@@ -42,12 +43,22 @@ namespace FloodArea.Tests
             window.Close();
         }
 
-        /// <summary>A run continued from the last grid of a run numbers its grids on and loads those.</summary>
+        /// <summary>A run continued from the last grid of a run numbers its grids on and loads those. Its fng.xml
+        /// holds what its dialog shows: the stored "continue from flood depths", water levels as levels (the default),
+        /// and not the first run's water-level mode, roughness grid and point inflow, whose stored rasters were declined.</summary>
         [Fact]
         public void ContinuedRunLoadsTheNextGrids()
         {
-            MainWindow window = ArcMapHost.Start(Input("dem.tif"), Input("river.tif"));
-            Calculate(window, WaterLevel, s => { });
+            File.Copy(Input("dem.tif"), Input("rough.tif"));
+            MainWindow window = ArcMapHost.Start(Input("dem.tif"), Input("river.tif"), Input("rough.tif"));
+            MetaDataConfig.Write("FloodArea/CommonInfo/rBtnContinueGridRelElevation", "1");
+            Calculate(window, f =>
+            {
+                WaterLevel(f);
+                Control<RadioButton>(f, "calculatefloodarea_RadioButtonGelHohe").Checked = true;
+                Select(f, "calculatefloodarea_ComboBoxFlRauigkeit", "rough.tif");
+                Inflow(f);
+            }, s => { });
             List<string> seen = Calculate(window, f =>
             {
                 WaterLevel(f);
@@ -58,6 +69,10 @@ namespace FloodArea.Tests
             GroupLayer next = Map(window).Layers.OfType<GroupLayer>().First();
             Assert.Equal(Grids(7, 12), next.Layers.Select(l => l.Name).Reverse());
             Assert.All(next.Layers, l => Assert.IsAssignableFrom<RasterClassifyColorRampRenderer>(((RasterLayer)l).Renderer));
+            var fng = XDocument.Load(Path.Combine(dir, "tmp", "fng.xml")).Descendants().ToDictionary(e => e.Name.LocalName, e => e.Value);
+            Assert.Equal("relative", fng["ContinuemodeHeight"]);
+            Assert.Equal("absolute", fng["WaterLevelElevation"]);
+            Assert.False(fng.ContainsKey("Roughness_ras") || fng.ContainsKey("HydrographPointsInput"));
             window.Close();
         }
 
@@ -70,9 +85,7 @@ namespace FloodArea.Tests
             List<string> seen = Calculate(window, f =>
             {
                 Model(f);
-                Control<CheckBox>(f, "fng_chBoxPunkteinspeisung").Checked = true;
-                Control<TextBox>(f, "calculatefloodarea_TextBoxZuflussLinie").Text = Input("inflow_hydrograph.txt");
-                Control<TextBox>(f, "calculatefloodarea_TextBoxXYAusDatei").Text = Input("inflow_points.txt");
+                Inflow(f);
             }, s => File.Delete(Input("inflow_hydrograph.txt")));
 
             Assert.Contains(seen, s => s.EndsWith(FloodAreaExt.ResourceManager.GetString("txtNotFound") + " Error Code: -700"));
@@ -80,21 +93,31 @@ namespace FloodArea.Tests
             window.Close();
         }
 
-        /// <summary>J3: the settings command opens the settings dialog alone; "back" stores its settings.</summary>
+        /// <summary>J3: the settings command opens the settings dialog alone; "back" stores its settings, and the
+        /// dialog opened again shows them, the output mode and the flow directions among them.</summary>
         [Fact]
         public void SettingsCommandBackStoresTheSettings()
         {
             string author = "author " + Guid.NewGuid().ToString("N");
             MainWindow window = ArcMapHost.Start();
+            // Depths without flow directions, and no continuation pending (its grid would give the settings).
+            MetaDataConfig.Write("FloodArea/InputParameters/OutputSwitch", "3");
+            MetaDataConfig.Write("FloodArea/CommonInfo/nrContinueCalculationGrid", "0");
             using (new Dialogs(Drive<settings_Settings>(s =>
             {
                 Control<TextBox>(s, "settings_textBoxAutor").Text = author;
                 Control<NumericUpDown>(s, "settings_numericUpDownSIntM").Value = 5;
+                Control<RadioButton>(s, "settings_AbsHValues").Checked = true;
+                Control<CheckBox>(s, "settings_ExtraFliessRichtungen").Checked = true;
                 Control<Button>(s, "settings_Back").PerformClick();
             })))
                 window.Click(window.Command("settingsCommand"));
             Assert.Equal(author, MetaDataConfig.Read("IdInfo/Citation/CiteInfo/Author"));
             Assert.Equal("300", MetaDataConfig.Read("FloodArea/InputParameters/SaveInterval"));
+            bool[] shown = null;
+            using (new Dialogs(Drive<settings_Settings>(s => shown = new[] { Control<RadioButton>(s, "settings_AbsHValues").Checked, Control<CheckBox>(s, "settings_ExtraFliessRichtungen").Checked })))
+                window.Click(window.Command("settingsCommand"));
+            Assert.Equal(new[] { true, true }, shown);
             window.Close();
         }
 
@@ -142,6 +165,13 @@ namespace FloodArea.Tests
             Model(f);
             Control<CheckBox>(f, "fng_chBoxWasserstand").Checked = true;
             Select(f, "calculatefloodarea_ComboBoxGewaesser", "river.tif");
+        }
+
+        private void Inflow(Form f)
+        {
+            Control<CheckBox>(f, "fng_chBoxPunkteinspeisung").Checked = true;
+            Control<TextBox>(f, "calculatefloodarea_TextBoxZuflussLinie").Text = Input("inflow_hydrograph.txt");
+            Control<TextBox>(f, "calculatefloodarea_TextBoxXYAusDatei").Text = Input("inflow_points.txt");
         }
 
         private static void Model(Form f)

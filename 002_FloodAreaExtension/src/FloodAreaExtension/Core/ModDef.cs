@@ -334,6 +334,8 @@ namespace FloodAreaExtension.Core
                 MetaDataConfig.Write("FloodArea/CommonInfo/nrLegendClasses", param.Settings_tBoxCntLegendClass);
                 MetaDataConfig.Write("FloodArea/CommonInfo/ColorPaletteName", param.Settings_cBoxColorPalette.Text);
                 MetaDataConfig.Write("FloodArea/CommonInfo/chkOutputFlowDirection", param.Settings_chBoxExtraFliessRichtung ? "1" : "0");
+                // The settings dialog reads both choices back from OutputSwitch, mapped as in ConfigParser.
+                MetaDataConfig.Write("FloodArea/InputParameters/OutputSwitch", param.Settings_rBtnAbsHValues ? (param.Settings_chBoxExtraFliessRichtung ? "2" : "1") : (param.Settings_chBoxExtraFliessRichtung ? "4" : "3"));
                 MetaDataConfig.Write("FloodArea/CommonInfo/radioLegendClassified", param.Settings_rBtnKlassLegende ? "1" : "0");
                 MetaDataConfig.Write("FloodArea/CommonInfo/chkGroupLayer", param.Settings_chBoxGruppierung ? "1" : "0");
                 // These two keys sit outside the FloodArea subtree of the config file.

@@ -80,6 +80,9 @@ namespace FloodAreaExtension.GUI
 				Utils.Logger.Error("calculatefloodarea.cs in Contructor: m_ext is NULL!!!");
 				return;
 			}
+			// Each calculation starts from new values, so an earlier dialog's inputs that this one
+			// does not show are not passed on.
+			m_ext.Parameter = new Parameter();
 
 			calculatefloodarea_ComboBoxBeregnungArea.Application = application;
 			calculatefloodarea_ComboBoxFLrauh2.Application = application;
@@ -124,6 +127,9 @@ namespace FloodAreaExtension.GUI
 
 			//select the Raster in the combox based on the Layer-Name and activate the field
 			calculatefloodarea_ComboBoxMoreGrid.searchAndActivate(rasterPath);
+			// Its handler does not store the grid while no elevation model is chosen yet, so the
+			// grid shown is passed on here.
+			m_ext.Parameter.CalculateFlood_rcBoxMoreGrid = rasterPath;
 		}
 
 		private void InitEmtpy(bool loadOldLayer)
@@ -177,6 +183,9 @@ namespace FloodAreaExtension.GUI
 			MetaDataConfig.Write("FloodArea/CommonInfo/WinPositionLeft", Left.ToString());
 			MetaDataConfig.Write("FloodArea/CommonInfo/WinPositionTop", Top.ToString());
 			m_ext.Parameter.CalculateFlood_formWidth = Width;
+			// The designer's default and the state read back unchanged fire no CheckedChanged, so
+			// the choice shown is passed here.
+			m_ext.Parameter.CalculateFlood_rBtnContinueGridRelElevation = calculatefloodarea_radioBtnContinueGridRelElevation.Checked;
 			ModDef.WriteXmlCalcTab(m_application);
 			ShowSettings();
 		}
