@@ -258,13 +258,19 @@ namespace FADurchflussTool
                         }
                         startID++;
                     }
+                    else
+                    {
+                        // A layer from the map counts once its raster dataset can be opened, as Execute decodes it.
+                        m_GPUtilities.DecodeRasterLayer(pValue, out pRD);
+                        if (pRD != null) { countDIR++; countVEL++; }
+                    }
                 }
                 if (countDIR != rGP_MV.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all directory Files can be found!");
                 if (countVEL != rGP_MV.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all velocity Files can be found!");
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message + ("\n"+ex.StackTrace), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                validateMsgs.AddError(-1, ex.Message);
             }
 
             return validateMsgs;
@@ -394,10 +400,12 @@ namespace FADurchflussTool
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
+                    message.AddError(e.ErrorCode, e.Message);
                     System.Windows.Forms.MessageBox.Show(e.Message + ("\n" + e.StackTrace), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
                 catch (Exception exception)
                 {
+                    message.AddError(-1, exception.Message);
                     System.Windows.Forms.MessageBox.Show(exception.Message + ("\n" + exception.StackTrace), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
                 }
@@ -406,6 +414,7 @@ namespace FADurchflussTool
 
             else
             {
+                message.AddError(errors.ErrorCode, errors.Description);
                 System.Windows.Forms.MessageBox.Show(errors.Description + "(" + errors.ErrorCode + ")", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }

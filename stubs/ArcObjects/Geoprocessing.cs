@@ -148,6 +148,9 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// <summary>A raster layer as a tool value (ArcToolbox's layer choice).</summary>
     public partial interface IGPRasterDataLayer { }
 
+    /// <summary>A raster layer chosen from the map; its text is the layer's data source.</summary>
+    public partial class GPRasterDataLayerClass : GPTextValue, IGPRasterDataLayer { }
+
     public partial interface IGPUtilities
     {
         IGPMessages InternalValidate(IArray paramInfo, IArray paramvalues, bool updateValues, bool isFullValidate, IGPEnvironmentManager envMgr);

@@ -1,6 +1,6 @@
 // Stand-in for ArcToolbox (ArcGIS Desktop is not available here): the host's part and no more. It creates the
 // FloodArea toolbox, lists its tools, takes the tool "Durchfluss", fills its parameters from the command line in
-// ParameterInfo's order ("" leaves an optional one empty, several rasters are separated by ";"), validates and runs it.
+// ParameterInfo's order ("" leaves an optional one empty, several rasters are separated by ";"), validates and runs it, printing the messages of both.
 using System;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
@@ -32,7 +32,10 @@ namespace ArcToolbox
             IGPMessages messages = tool.Validate(parameters, true, null);
             for (int i = 0; i < messages.Count; i++) Console.WriteLine(messages.GetMessage(i).Description);
             if (((IGPMessage)messages).IsError()) return 1;
-            tool.Execute(parameters, null, null, new GPMessagesClass());
+            messages = new GPMessagesClass();
+            tool.Execute(parameters, null, null, messages);
+            for (int i = 0; i < messages.Count; i++) Console.WriteLine(messages.GetMessage(i).Description);
+            if (((IGPMessage)messages).IsError()) return 1;
             Console.WriteLine(tool.DisplayName + ": done");
             return 0;
         }

@@ -84,6 +84,36 @@ namespace FloodArea.Tests
             }
         }
 
+        /// <summary>Raster layers chosen from the map count as found, as files do.</summary>
+        [Fact]
+        public void ValidateAcceptsRasterLayers()
+        {
+            string lines = Shapefile("lines.shp", wkbGeometryType.wkbLineString, new[] { 20, 5, 20, 35 });
+            IGPFunction tool = new FADurchflussTool.FADurchflussTool();
+            IArray parameters = Parameters(tool, lines, Grid("output", "o", 1, 1), Path.Combine(dir, "q.shp"), "", "", "", "0", "5", "");
+            var layers = new GPMultiValueClass();
+            foreach (int n in new[] { 1, 2 })
+            {
+                var layer = new GPRasterDataLayerClass();
+                layer.SetAsText(Grid("output", "o", n, n));
+                layers.AddValue(layer);
+            }
+            ((IGPParameterEdit3)parameters.get_Element(1)).Value = layers;
+            Assert.Equal(0, tool.Validate(parameters, true, null).Count);
+        }
+
+        /// <summary>A run that fails (its output folder is missing) ends with an error in the tool's messages.</summary>
+        [Fact]
+        public void FailedRunReportsAnError()
+        {
+            string lines = Shapefile("lines.shp", wkbGeometryType.wkbLineString, new[] { 20, 5, 20, 35 });
+            IGPFunction tool = new FADurchflussTool.FADurchflussTool();
+            var messages = new GPMessagesClass();
+            using (var dialogs = new Dialogs())
+                tool.Execute(Parameters(tool, lines, Grid("output", "o", 1, 1), Path.Combine(dir, "missing", "q.shp"), "", "", "", "0", "5", ""), null, null, messages);
+            Assert.True(messages.IsError());
+        }
+
         /// <summary>Fills the tool's parameters with values as ArcToolbox does.</summary>
         private static IArray Parameters(IGPFunction tool, params string[] values)
         {
