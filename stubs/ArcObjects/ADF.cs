@@ -39,5 +39,6 @@ namespace ESRI.ArcGIS.ADF
     {
         public void ManageLifetime(object o) { }
         public void Dispose() { }
+        public static void ReleaseCOMObject(object o) { }
     }
 }

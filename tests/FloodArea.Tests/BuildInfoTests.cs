@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FloodAreaExtension.Core;
@@ -105,7 +106,10 @@ namespace FloodArea.Tests
             ShowBuildInfo(grid, f =>
             {
                 author = Find<TextBox>(f, "erstellinfo_TextBoxAutor").Text;
+                // The selection event again for the same grid (as picking it once more from disk gives) keeps "weiter rechnen" on.
+                typeof(ComboBox).GetMethod("OnSelectedIndexChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<ComboBox>(f, "erstellinfo_ComboBoxSelektion"), new object[] { EventArgs.Empty });
                 Find<Button>(f, "erstellinfo_BtnWeiterRechnen").PerformClick();
+                if (f.Visible) f.Close();
             }, answer);
             Assert.Equal("Jane Hydro", author);
             Assert.Equal(grid, continueGrid);

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ArcMap;
@@ -76,6 +79,51 @@ namespace FloodArea.Tests
             window.Close();
         }
 
+        /// <summary>A grid without metadata may be continued from once the user agrees; its run numbers its grids
+        /// from 1.</summary>
+        [Fact]
+        public void ContinuedFromAGridWithoutMetadataAfterAsking()
+        {
+            File.Copy(Input("river.tif"), Input("start.tif"));
+            MainWindow window = ArcMapHost.Start(Input("dem.tif"), Input("river.tif"), Input("start.tif"));
+            string question = FloodAreaExt.ResourceManager.GetString("calculatefloodarea_WeiterrechnenGridNoMeta");
+            bool asked = false;
+            Calculate(window, f =>
+            {
+                WaterLevel(f);
+                Select(f, "calculatefloodarea_ComboBoxMoreGrid", "start.tif");
+            }, s => { }, f =>
+            {
+                if (!Dialogs.MessageText(f).StartsWith(question)) return true;
+                asked = true;
+                f.DialogResult = DialogResult.Yes;
+                return false;
+            });
+
+            Assert.True(asked);
+            Assert.Equal(Grids(1, 6), Map(window).Layers.OfType<GroupLayer>().Single().Layers.Select(l => l.Name).Reverse());
+            window.Close();
+        }
+
+        /// <summary>The progress listener skips a datagram that is no number and goes on with the next.</summary>
+        [Fact]
+        public void ProgressListenerSkipsADatagramThatIsNoNumber()
+        {
+            var status = new CalculationStatus();
+            var listener = new Thread(() => FngUdpListener.StartListener(ref status));
+            listener.Start();
+            using (var sender = new UdpClient())
+                for (int i = 0; i < 50 && status.simulationTime != 12.5; i++)
+                {
+                    foreach (string text in new[] { "running", "12.5" })
+                        sender.Send(Encoding.UTF8.GetBytes(text), text.Length, "127.0.0.1", 12346);
+                    Thread.Sleep(100);
+                }
+            FngUdpListener.DisconnectUdp();
+            listener.Join();
+            Assert.Equal(12.5, status.simulationTime);
+        }
+
         /// <summary>The engine's exit status (the low byte of its code) reaches the user as the localised
         /// ErrDict text: a point-inflow run whose hydrograph has gone.</summary>
         [Fact]
@@ -122,8 +170,9 @@ namespace FloodArea.Tests
         }
 
         /// <summary>Clicks the calculation command; fills the calculation dialog and clicks Weiter, fills the
-        /// settings dialog (temporary and output folders here) and clicks Berechnen. Gives what was shown.</summary>
-        private List<string> Calculate(MainWindow window, Action<Form> calculation, Action<Form> settings)
+        /// settings dialog (temporary and output folders here) and clicks Berechnen; other windows go to other, else
+        /// are closed. Gives what was shown.</summary>
+        private List<string> Calculate(MainWindow window, Action<Form> calculation, Action<Form> settings, Func<Form, bool> other = null)
         {
             var dialogs = new Dialogs(Drive<calculatefloodarea_CalculateFloodarea>(f =>
             {
@@ -140,22 +189,22 @@ namespace FloodArea.Tests
                 Directory.CreateDirectory(Path.Combine(dir, "out"));
                 settings(s);
                 Control<Button>(s, "settings_Berechnen").PerformClick();
-            })));
+            }, other)));
             using (dialogs)
                 window.Click(window.Command("calculateFloodareaCommand"));
             return dialogs.Seen;
         }
 
         /// <summary>Answers a dialog of type T by running drive once outside the timer's tick (Mono does not
-        /// tick again while a tick runs); it is closed only if still open afterwards. Other windows go to
-        /// inner, else are closed.</summary>
+        /// tick again while a tick runs); it is closed only if still open afterwards, also when drive throws.
+        /// Other windows go to inner, else are closed.</summary>
         private static Func<Form, bool> Drive<T>(Action<Form> drive, Func<Form, bool> inner = null)
         {
             bool started = false, done = false;
             return f =>
             {
                 if (!(f is T)) return inner == null || inner(f);
-                if (!started) { started = true; f.BeginInvoke((Action)(() => { drive(f); done = true; })); }
+                if (!started) { started = true; f.BeginInvoke((Action)(() => { try { drive(f); } finally { done = true; } })); }
                 return done;
             };
         }

@@ -83,8 +83,9 @@ namespace FloodArea.Tests
             Assert.Equal(mb[1] - 2, mb[2]);
         }
 
-        /// <summary>The legend of the template (left) is copied to the target (right) holding the same values,
-        /// with its transparency: each target cell is then drawn in the colour of the template's cell.</summary>
+        /// <summary>The legend of the template (left) is copied to the two targets (middle, right) holding the same
+        /// values, with its transparency: each target cell is then drawn in the colour of the template's cell. Each
+        /// target has a renderer of its own, on its own raster, and a classified one has all of the template's breaks.</summary>
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -93,32 +94,60 @@ namespace FloodArea.Tests
             Func<int, int, double> values = (c, r) => c * 10;
             string template = Grid("template.tif", DataType.GDT_Float32, 1, 0, 10, 2, values);
             string target = Grid("target.tif", DataType.GDT_Int32, 1, 20, 10, 2, values);
+            string target2 = Grid("target2.tif", DataType.GDT_Int32, 1, 40, 10, 2, values);
             using (var dialogs = new Dialogs(f =>
             {
                 if (!(f is legende_Legende)) return true;
                 Find<ListBox>(f, "legende_ListBoxLayer").SetSelected(1, true);
+                Find<ListBox>(f, "legende_ListBoxLayer").SetSelected(2, true);
                 Find<ComboBox>(f, "legende_rcBoxThemaWalh").SelectedItem = "template.tif";
                 Find<CheckBox>(f, "legende_CheckBoxTransparenz").Checked = true;
                 Find<Button>(f, "legende_BtnOk").PerformClick();
                 return true;
             }))
             {
-                var window = ArcMapHost.Start(target, template);
+                var window = ArcMapHost.Start(target2, target, template);
                 Map map = (Map)((IMxDocument)window.Application.Document).FocusMap;
                 RasterLayer layer = (RasterLayer)map.Layers[0];
                 layer.Renderer = classified ? Classified(layer) : Stretched(layer);
                 layer.Transparency = 40;
                 window.Click(window.Command("legendeCommand"));
                 Assert.Single(dialogs.Seen);
-                Assert.Equal(40, ((RasterLayer)map.Layers[1]).Transparency);
-                using (Bitmap image = new Bitmap(300, 20))
+                RasterLayer[] targets = { (RasterLayer)map.Layers[1], (RasterLayer)map.Layers[2] };
+                Assert.All(targets, t => Assert.Equal(40, t.Transparency));
+                Assert.All(targets, t => Assert.Same(t.Raster, ((IRasterRenderer)t.Renderer).Raster));
+                if (classified)
+                    Assert.All(targets, t => Assert.Equal(Enumerable.Range(0, 4).Select(((IRasterClassifyColorRampRenderer)layer.Renderer).get_Break),
+                        Enumerable.Range(0, 4).Select(((IRasterClassifyColorRampRenderer)t.Renderer).get_Break)));
+                using (Bitmap image = new Bitmap(500, 20))
                 using (Graphics g = Graphics.FromImage(image))
                 {
-                    map.Draw(g, new Rectangle(0, 0, 300, 20));
+                    map.Draw(g, new Rectangle(0, 0, 500, 20));
                     Assert.All(Enumerable.Range(0, 10), c => Assert.Equal(image.GetPixel(c * 10 + 5, 5), image.GetPixel(205 + c * 10, 5)));
+                    Assert.All(Enumerable.Range(0, 10), c => Assert.Equal(image.GetPixel(c * 10 + 5, 5), image.GetPixel(405 + c * 10, 5)));
                 }
                 window.Close();
             }
+        }
+
+        /// <summary>The memory bar is drawn to the control's size also where only a part of it is repainted: Used 2,
+        /// Needed 3, Free 5 give green from 40 % of the width on.</summary>
+        [Fact]
+        public void MemoryBarPaintedInPartsKeepsItsScale()
+        {
+            using (var bar = new PaintedBar { Size = new Size(204, 20), Used = 2, Needed = 3, Free = 5 })
+            using (Bitmap image = new Bitmap(204, 20))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.SetClip(new Rectangle(102, 0, 102, 20));
+                bar.Paint(new PaintEventArgs(g, new Rectangle(102, 0, 102, 20)));
+                Assert.Equal(Color.Green.ToArgb(), image.GetPixel(150, 10).ToArgb());
+            }
+        }
+
+        private class PaintedBar : FloodAreaExtension.GUI.CustomForms.MemoryBar
+        {
+            public void Paint(PaintEventArgs e) { OnPaint(e); }
         }
 
         private static IRasterRenderer Stretched(RasterLayer layer)

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
+using FloodAreaExtension.Core;
 using FloodAreaExtension.GUI;
 using Microsoft.Win32;
 using OSGeo.GDAL;
@@ -67,6 +68,30 @@ namespace FloodArea.Tests
             }))
                 window.Click(window.Command("fliessrichtungCommand"));
             Assert.False(enabled);
+        }
+
+        /// <summary>An interpreter that cannot be started is reported, and Berechnen can be clicked again.</summary>
+        [Fact]
+        public void PythonThatCannotStartIsReported()
+        {
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Python\PythonCore\2.7\InstallPath", "", dir + "/");
+            bool enabledAgain = false;
+            var dialogs = new Dialogs(f =>
+            {
+                if (!(f is fliessrichtung_Fliessrichtung)) return true;
+                if (f.Tag == null)
+                {
+                    f.Tag = "started";
+                    Fill(f, dir);
+                    Find<Button>(f, "fliessrichtung_BtnBerechnen").PerformClick();
+                }
+                enabledAgain = Find<Button>(f, "fliessrichtung_BtnBerechnen").Enabled;
+                return enabledAgain;
+            });
+            using (dialogs)
+                window.Click(window.Command("fliessrichtungCommand"));
+            Assert.True(enabledAgain);
+            Assert.Contains(dialogs.Seen, s => s.EndsWith(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed") + "!"));
         }
 
         /// <summary>Picks the grids and the folder in the dialog, clicks Berechnen and waits until the dialog closes

@@ -104,9 +104,8 @@ namespace FloodAreaExtension.Core
             this.PointListCollection = new List<clsPoint>();
             try
             {
-                // This is the version of the assembly that called this constructor, not
-                // necessarily this assembly.
-                this.GUIVersion = Assembly.GetCallingAssembly().GetName().Version.ToString();
+                // The version of this assembly, the extension.
+                this.GUIVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 Utils.Logger.Info("Gui version: " + this.GUIVersion);
             }
             catch (System.Exception ex)

@@ -10,6 +10,11 @@ namespace TestedenHasen
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                g.Dispose();
+                backbuffer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -75,6 +75,7 @@ namespace FloodAreaExtension.Commands
                     animation.Left = int.Parse(winPositionLeft);
 
                 animation.ShowDialog();
+                animation.Dispose();
             }
             catch (Exception e)
             {

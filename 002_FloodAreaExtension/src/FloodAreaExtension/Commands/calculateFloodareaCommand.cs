@@ -105,6 +105,8 @@ namespace FloodAreaExtension.Commands
         }
         #endregion check dongle
 
+        // The form of an earlier click is replaced, so it is released.
+        if (m_dlg != null) m_dlg.Dispose();
         m_dlg = new calculatefloodarea_CalculateFloodarea(this.m_application);
         // Deactivate resets this flag to false.
         FloodAreaExt.CalcFloodFormOpened = true;

@@ -74,6 +74,7 @@ namespace FloodAreaExtension.Commands
                     settings.Left = int.Parse(winPositionLeft);
 
                 settings.ShowDialog();
+                settings.Dispose();
             }
             catch (Exception e)
             {

@@ -74,6 +74,7 @@ namespace FloodAreaExtension.Commands
                     summGridValues.Left = int.Parse(winPositionLeft);
 
                 summGridValues.ShowDialog();
+                summGridValues.Dispose();
             }
             catch (Exception e)
             {

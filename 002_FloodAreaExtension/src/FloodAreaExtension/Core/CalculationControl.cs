@@ -117,12 +117,14 @@ namespace FloodAreaExtension.Core
             // ReadToEnd returns once the child closes its output.
             floodProcess.StandardOutput.ReadToEnd();
             floodProcess.WaitForExit();
+            int exitCode = floodProcess.ExitCode;
+            floodProcess.Dispose();
 
             // Where exit statuses are 0..255 an ErrDict code arrives as its low byte (-100 as 156).
             foreach (int code in Utils.ErrDict.Keys)
-                if ((code & 0xFF) == floodProcess.ExitCode)
+                if ((code & 0xFF) == exitCode)
                     return code;
-            return floodProcess.ExitCode;
+            return exitCode;
         }
 
         /// <summary>
@@ -133,8 +135,16 @@ namespace FloodAreaExtension.Core
         /// </summary>
         internal void KillInitiated()
         {
-            // This requires StartCalculation to have launched the process.
-            floodProcess.Kill();
+            // The process may not be started yet or may have ended already; the watchdog runs
+            // either way.
+            try
+            {
+                floodProcess.Kill();
+            }
+            catch (Exception e)
+            {
+                Utils.Logger.Warn("The FloodArea process could not be killed: " + e.Message);
+            }
 
             new Thread(new ThreadStart(() => 
             {

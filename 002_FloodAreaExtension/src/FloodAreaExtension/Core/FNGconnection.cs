@@ -43,12 +43,13 @@ namespace FloodAreaExtension.Core
 
                         //strip the padding characters around the content sent by FloodArea
                         string receivedTrim = receivedMessage.Trim(charsToTrim);
-                        if (receivedTrim != "")
+                        double time;
+                        // A message that is not a number is skipped.
+                        if (receivedTrim != "" && double.TryParse(receivedTrim, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out time))
                         {
                             // The invariant culture reads "12.5" as 12.5 regardless of the user's
                             // locale.
-                            calcStatus.simulationTime = Convert.ToDouble(receivedTrim,
-                                                                CultureInfo.InvariantCulture);
+                            calcStatus.simulationTime = time;
                         }
                         stream.Close();
                         client.Close();

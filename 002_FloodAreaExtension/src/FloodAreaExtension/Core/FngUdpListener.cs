@@ -43,11 +43,12 @@ namespace FloodAreaExtension.Core
                     // Each datagram carries one value. Padding is trimmed, e.g. "'12.5'\0\0"
                     // becomes "12.5".
                     string receivedTrim = Encoding.UTF8.GetString(bytes).Trim(charsToTrim);
-                    if (receivedTrim != "")
+                    double time;
+                    // A datagram that is not a number is skipped.
+                    if (receivedTrim != "" && double.TryParse(receivedTrim, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out time))
                     {
                         // Each value overwrites the last, so only the latest progress is kept.
-                        calcStatus.simulationTime = Convert.ToDouble(receivedTrim, 
-                                                            CultureInfo.InvariantCulture);
+                        calcStatus.simulationTime = time;
                     }
                 }
             }

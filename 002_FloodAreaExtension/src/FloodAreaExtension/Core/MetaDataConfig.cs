@@ -181,8 +181,7 @@ namespace FloodAreaExtension.Core
 
         /// <summary>
         /// With a path, reads "&lt;path&gt;.xml", the raster's sidecar metadata. Without one, the
-        /// shared config is used only if its path was cached by an earlier call; otherwise null is
-        /// returned without loading anything.
+        /// shared config is read, its path cached as in the single-argument Read.
         /// </summary>
         public static string Read(string keystring, string metadataPath)
         {
@@ -193,7 +192,7 @@ namespace FloodAreaExtension.Core
                 {
                     path = metadataPath + ".xml";
                 }
-                else if (!string.IsNullOrEmpty(configPath))
+                else if (string.IsNullOrEmpty(configPath))
                 {
                     configPath = RegistryUtils.ReadUserRegistry("Software\\pridatec GmbH\\FloodArea", "FloodData") + "def\\config.xml";
                     Utils.Logger.Info("FloodArea metadata path: " + configPath);
@@ -201,7 +200,7 @@ namespace FloodAreaExtension.Core
                 }
                 else
                 {
-                    return null;
+                    path = configPath;
                 }
 
                 var xmlDoc = new XmlDocument();
@@ -234,11 +233,11 @@ namespace FloodAreaExtension.Core
 
         /// <summary>
         /// Only "1", "true", "0" and "false" are accepted, exact and lowercase after trimming.
-        /// Anything else is logged and read as false.
+        /// Anything else, a missing key among it, is logged and read as false.
         /// </summary>
         public static bool ReadBool(string keystring, string metadataPath)
         {
-            string valString = Read(keystring, metadataPath).Trim();
+            string valString = (Read(keystring, metadataPath) ?? "").Trim();
             if (valString == "1" || valString == "true")
             {
                 return true;

@@ -67,10 +67,10 @@ namespace FloodAreaExtension.Core
 
                     var metaDataRaster = new MetaDataRaster(comboBoxWeitereStartIndikatorRaster);
                     metadata mD_Raster = metaDataRaster.Load();
-                    // Load returns null when the sidecar cannot be read. The dereference then
-                    // throws into the catch below.
-                    double intervall = mD_Raster.FloodArea.InputParameters.SaveInterval;
-                    double simulationszeit = mD_Raster.FloodArea.OutputSettings.SimulationTime;
+                    // Load returns null when the sidecar cannot be read; no saved steps are then
+                    // counted.
+                    double intervall = mD_Raster == null ? 0 : mD_Raster.FloodArea.InputParameters.SaveInterval;
+                    double simulationszeit = mD_Raster == null ? 0 : mD_Raster.FloodArea.OutputSettings.SimulationTime;
                     // Number of saved steps is the simulation time divided by the save interval,
                     // truncated. For example, 360 / 60 gives 6. The zero guard keeps a double
                     // division from producing infinity or NaN before the int cast.

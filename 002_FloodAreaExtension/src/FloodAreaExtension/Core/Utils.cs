@@ -253,8 +253,8 @@ namespace FloodAreaExtension.Core
                 IMap pFocusMap = pMxDoc.FocusMap;
                 String preName = "";
                 // Unlike the overload taking a layer, this one returns null, not "", when nothing
-                // matches. Only direct children of a top-level group layer are compared, and file
-                // paths are compared case-sensitively.
+                // matches. Only direct raster children of a top-level group layer are compared, and
+                // file paths are compared case-sensitively.
                 for (int i = 0; i < ms.Count; i++)
                 {
                     if (ms[i].LayerCount > 0)
@@ -270,8 +270,8 @@ namespace FloodAreaExtension.Core
                                 preName = l.Name + "\\";
                                 for (int j = 0; j < compositeLayer.Count; j++)
                                 {
-                                    IRasterLayer item = (IRasterLayer)compositeLayer.get_Layer(j);
-                                    if (item.FilePath.Equals(filePath))
+                                    IRasterLayer item = compositeLayer.get_Layer(j) as IRasterLayer;
+                                    if (item != null && item.FilePath.Equals(filePath))
                                     {
                                         return preName + item.Name;
                                     }
@@ -349,7 +349,7 @@ namespace FloodAreaExtension.Core
                 IMap pFocusMap = pMxDoc.FocusMap;
                 List<IRasterLayer> availableLayers = new List<IRasterLayer>();
                 // uniqueLayers keeps a top-level raster from being added again on later passes of
-                // the map loop. Layers coming from group layers are appended without this check.
+                // the map loop. Layers coming from group layers are appended unless already listed.
                 List<IRasterLayer> uniqueLayers = new List<IRasterLayer>();
                 for (int i = 0; i < ms.Count; i++)
                 {
@@ -362,7 +362,7 @@ namespace FloodAreaExtension.Core
                         {
                             if (l is IGroupLayer)
                             {
-                                availableLayers.AddRange(GetRasterLayerFromGroupLayer((ICompositeLayer)l));
+                                availableLayers.AddRange(GetRasterLayerFromGroupLayer((ICompositeLayer)l).Except(availableLayers));
                                 l = enumLayer.Next();
 
                             }
@@ -419,7 +419,8 @@ namespace FloodAreaExtension.Core
                 }
                 else myDlg.DoModalOpen(handle, out ieo);
 
-                IGxObject cObj = ieo.Next();
+                // A cancelled dialog gives no enumeration.
+                IGxObject cObj = ieo == null ? null : ieo.Next();
                 if (cObj != null)
                 {
                     IDataset df = ((IGxDataset)cObj).Dataset;
@@ -569,9 +570,11 @@ namespace FloodAreaExtension.Core
                 GdalConfiguration.ConfigureOgr();
                 // Drivers must be registered before Gdal.Open can recognize any raster format.
                 Gdal.AllRegister();
-                OSGeo.GDAL.Dataset rasterDataset = Gdal.Open(filePath, Access.GA_ReadOnly);
-                string projInWkt = rasterDataset.GetProjectionRef();
-                srefRaster = new OSGeo.OSR.SpatialReference(projInWkt);
+                using (OSGeo.GDAL.Dataset rasterDataset = Gdal.Open(filePath, Access.GA_ReadOnly))
+                {
+                    string projInWkt = rasterDataset.GetProjectionRef();
+                    srefRaster = new OSGeo.OSR.SpatialReference(projInWkt);
+                }
             }
             catch (Exception ex)
             {
@@ -674,8 +677,10 @@ namespace FloodAreaExtension.Core
                 {
                     time = "00:";
                 }
-                decimal minu = (decimal)(Math.Truncate(sth * 60d));
-                if (minu > 1)
+                // Whole minutes and seconds come from the fraction's seconds, rounded to a millionth
+                // so that 1.15 h gives 9 minutes and not 8 minutes 59 seconds.
+                decimal minu = (decimal)(Math.Truncate(Math.Round(sth * 3600d, 6) / 60d));
+                if (minu > 0)
                 {
                     if (minu < 10)
                     {
@@ -687,8 +692,8 @@ namespace FloodAreaExtension.Core
                     }
                 }
                 else { time = time + "00:"; }
-                sth = sth - (float)minu;
-                if (sth > 1)
+                sth = Math.Truncate(Math.Round(sth * 3600d, 6)) - (double)minu * 60d;
+                if (sth > 0)
                 {
                     if (sth < 10)
                     {

@@ -157,6 +157,8 @@ namespace FloodAreaExtension.GUI
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
+				this.pridatecFont.Dispose();
+				this.demoFont.Dispose();
 			}
 			base.Dispose(disposing);
 		}

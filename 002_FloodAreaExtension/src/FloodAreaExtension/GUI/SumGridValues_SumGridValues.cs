@@ -83,7 +83,8 @@ namespace FloodAreaExtension.GUI
             else
             {
                 summe = sumValues();
-                cache[m_layer] = summe;
+                // A failed sum is shown as such and not kept.
+                if (!double.IsNaN(summe)) cache[m_layer] = summe;
             }
 
             // "#,0.0##" keeps one to three decimals with grouping. For example, 1234.56789 shows
@@ -175,6 +176,7 @@ namespace FloodAreaExtension.GUI
                         }
                     }
                 } while (rasterCursor.Next());
+                ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(rasterCursor);
 
                 // calculate pixel surface
                 // if summe of values is not 0
@@ -199,8 +201,11 @@ namespace FloodAreaExtension.GUI
             catch (System.Exception ex)
             {
                 // The user sees a generic message, and the full exception text goes to the log.
+                m_application.StatusBar.ProgressBar.Hide();
                 Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
                 Utils.Logger.Error(ex.ToString(), ex);
+                // A sum broken off gives no total.
+                summe = double.NaN;
             }
 
             return summe;

@@ -221,6 +221,7 @@ namespace FloodAreaExtension.GUI
 				settingsDialog.Focus();
 				Visible = true;
 			}
+			settingsDialog.Dispose();
 		}
 
 		// check if form meets all demands (raster field is not empty etc.)
@@ -249,9 +250,9 @@ namespace FloodAreaExtension.GUI
 					MetaDataRaster metaR_calcF = new MetaDataRaster(gridpath);
 					var metaset = metaR_calcF.Load();
 
-					// A continuation grid counts as having metadata when its stored simulation
-					// time string is non-empty. The flag is kept for later steps.
-					m_ext.Parameter.CalculateFlood_hasMeta = !String.IsNullOrEmpty(metaset.FloodArea.OutputSettings.SimulationTimeString);
+					// A continuation grid counts as having metadata when its sidecar loads and its
+					// stored simulation time string is non-empty. The flag is kept for later steps.
+					m_ext.Parameter.CalculateFlood_hasMeta = metaset != null && !String.IsNullOrEmpty(metaset.FloodArea.OutputSettings.SimulationTimeString);
 					if (!m_ext.Parameter.CalculateFlood_hasMeta)
 					{
 						var res = Utils.MsgQuestion(FloodAreaExt.ResourceManager.GetString("calculatefloodarea_WeiterrechnenGridNoMeta") + "\n"
@@ -634,10 +635,10 @@ namespace FloodAreaExtension.GUI
 
 			m_ext.Parameter.CalculateFlood_rcBoxMoreGrid = (rcBox.SelectedIndex > 1) ? rcBox.rasterpath() : null;
 
-			if (rcBox.rasterpath() == "")
+			if (!string.IsNullOrEmpty(rcBox.rasterpath()))
 			{
 				var actTime = MetaDataConfig.Read("FloodArea/OutputSettings/SimulationTime", rcBox.rasterpath());
-				m_ext.Parameter.FngStartTime = Int32.Parse(actTime);
+				m_ext.Parameter.FngStartTime = Int32.TryParse(actTime, out int startTime) ? startTime : 0;
 			}
 		}
 
@@ -1024,7 +1025,7 @@ namespace FloodAreaExtension.GUI
 				IMxDocument pMxDocument = (IMxDocument)m_application.Document;
 				try
 				{
-					var input = new StreamReader(calculatefloodarea_TextBoxXYAusDatei.Text);
+					using var input = new StreamReader(calculatefloodarea_TextBoxXYAusDatei.Text);
 					// The collection is emptied before parsing, so a read that fails partway
 					// leaves only the points read so far.
 					m_ext.PointListCollection.Clear();
@@ -1120,7 +1121,9 @@ namespace FloodAreaExtension.GUI
 						if (split[5] != null)
 							iMes = Int32.Parse(split[5]);
 
-						for (int k = 5; k < split.Length; k++)
+						// Fields after the pump flag are this line's remaining text.
+						dauertext = "";
+						for (int k = 6; k < split.Length; k++)
 						{
 							if (split[k] != null) dauertext = dauertext + split[k];
 						}
@@ -1566,13 +1569,14 @@ namespace FloodAreaExtension.GUI
 				{
 					string readFrom = MetaDataConfig.Read("FloodArea/CommonInfo/ElevationModelUnit", rasterPath);
 					// Finds the list entry whose text equals the stored unit, e.g. "meter" gives
-					// index 1. The stored value must be one of the listed items. Otherwise the
-					// index runs past the list and the catch below reports the failure.
-					while (calculatefloodarea_ComboBoxHochEinheit.Items[j].ToString() != readFrom)
+					// index 1. A stored value that is not among the listed items leaves the
+					// selection as it is.
+					while (j < calculatefloodarea_ComboBoxHochEinheit.Items.Count && calculatefloodarea_ComboBoxHochEinheit.Items[j].ToString() != readFrom)
 					{
 						j++;
 					}
-					calculatefloodarea_ComboBoxHochEinheit.SelectedIndex = j;
+					if (j < calculatefloodarea_ComboBoxHochEinheit.Items.Count)
+						calculatefloodarea_ComboBoxHochEinheit.SelectedIndex = j;
 				}
 
 				tempText = MetaDataConfig.Read("FloodArea/CommonInfo/FlowRoughnessSwitch", rasterPath);

@@ -158,7 +158,7 @@ namespace FloodAreaExtension.GUI
                                                                          m.FloodArea.InputParameters.ContinuemodeHeight == "relative" ? "stuff_Yes"
                                                                          : "stuff_No");
                 }
-                else { erstellinfoUCt0_TextContinuedFrom.Text = ""; };
+                else { erstellinfoUCt0_TextContinuedFrom.Text = ""; erstellinfoUCt0_TextContinueRelativeH.Text = ""; };
 
                 erstellinfo_TextBoxAutor.Text = m.IdInfo.Citation.CiteInfo.Author;
                 erstellinfo_TextBoxComment.Text = m.IdInfo.Description.Comments;
@@ -362,14 +362,14 @@ namespace FloodAreaExtension.GUI
         /// <param name="e"></param>
         private void erstellinfo_ComboBoxSelektion_SelectedIndexChanged(object sender, EventArgs e)
         {
+            IRasterLayer rlay = erstellinfo_ComboBoxSelektion.Combo_Click();
+
+            // Re-selecting the same entry does not reload the metadata and keeps the button.
+            if (m_lastSelected == erstellinfo_ComboBoxSelektion.SelectedItem.ToString()) { return; }
+            m_lastSelected = erstellinfo_ComboBoxSelektion.SelectedItem.ToString();
             // Disabled first so that it is enabled again only by
             // erstellinfo_ComboBoxSelektion_neuRaster, and only for a TIFF raster.
             erstellinfo_BtnWeiterRechnen.Enabled = false;
-            IRasterLayer rlay = erstellinfo_ComboBoxSelektion.Combo_Click();
-
-            // Re-selecting the same entry does not reload the metadata.
-            if (m_lastSelected == erstellinfo_ComboBoxSelektion.SelectedItem.ToString()) { return; }
-            m_lastSelected = erstellinfo_ComboBoxSelektion.SelectedItem.ToString();
 
             // No layer behind the entry: the fields are hidden instead of loaded.
             if (rlay == null)
@@ -435,15 +435,15 @@ namespace FloodAreaExtension.GUI
                     calculatefloodarea_CalculateFloodarea calculateFlood = new calculatefloodarea_CalculateFloodarea(m_application, selectedGrid);
                     FloodAreaExt.CalcFloodFormOpened = true;
                     string pth = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionTop");
-                    // A stored position that is not an integer throws here and ends in the catch,
-                    // which shows the GridNoMeta message.
-                    if (!string.IsNullOrEmpty(pth)) { calculateFlood.Top = int.Parse(pth); }
+                    // A stored position that is not an integer keeps the form's own position.
+                    if (int.TryParse(pth, out int top)) { calculateFlood.Top = top; }
                     pth = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionLeft");
-                    if (!string.IsNullOrEmpty(pth)) { calculateFlood.Left = int.Parse(pth); }
+                    if (int.TryParse(pth, out int left)) { calculateFlood.Left = left; }
 
                     // Modal: this call returns only when the calculation form closes, even though
                     // this dialog is already closed.
                     calculateFlood.ShowDialog();
+                    calculateFlood.Dispose();
                 }
                 else { FloodAreaExt.CalcFloodFormOpened = false; Close(); }
             }
@@ -493,20 +493,24 @@ namespace FloodAreaExtension.GUI
                         // for the options set in this raster's metadata.
                         init();
 
+                        // The fields of an option this raster was not made with are emptied.
                         if (m.FloodArea.WaterLevelOption.WaterLevel)
                         {
                             InitWasserstand();
                         }
+                        else erstellinfoUCt0_TextGewaesser.Text = erstellinfoUCt0_TextModDat.Text = "";
 
                         if (m.FloodArea.HydrographOption.HydrographPointsInput)
                         {
                             InitPunktEinspeisung();
                         }
+                        else erstellinfoUCt1_TextHydrograph.Text = erstellinfoUCt1_TextKooFile.Text = "";
 
                         if (m.FloodArea.RainstormOption.Rainfall)
                         {
                             InitBeregnung();
                         }
+                        else erstellinfoUCt2_TextBeregnung.Text = erstellinfoUCt2_TextHydrograph.Text = erstellinfo_TextWechselzeitpt.Text = erstellinfo_TextTeilgebiete.Text = "";
                         erstellinfo_TextBoxAutor.Visible = true;
                         erstellinfo_TextBoxComment.Visible = true;
                         erstellinfo_LabelAuthor.Visible = true;
@@ -515,7 +519,8 @@ namespace FloodAreaExtension.GUI
                     catch (System.Exception ex)
                     {
                         Utils.Logger.Error(ex.ToString());
-                        Utils.MsgError("Error: " + Core.FloodAreaExt.ResourceManager.GetString("erstellinfo_GridNoMeta"));
+                        if (ShowMsgXml)
+                            Utils.MsgError("Error: " + Core.FloodAreaExt.ResourceManager.GetString("erstellinfo_GridNoMeta"));
                         m_shownMsg = System.IO.Path.GetFileName(rasterPfad);
                         clean();
                     }

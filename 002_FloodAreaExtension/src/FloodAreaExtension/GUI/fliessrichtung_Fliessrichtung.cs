@@ -180,8 +180,8 @@ namespace FloodAreaExtension.GUI
         /// </summary>
         private void enableBtnBerechnen()
         {
-            // The button is enabled only when both rasters are valid and differ by name, and the
-            // output folder is non-empty and exists.
+            // The button is enabled only when both rasters are valid and differ by name, the
+            // output folder is non-empty and exists, and the shape has a name.
             bool btnBerechnenEnable = true;
 
             try
@@ -212,6 +212,12 @@ namespace FloodAreaExtension.GUI
 
                 // Prüfen ob das Ausgabe-Verzeichnis nicht leer ist
                 if (fliessrichtung_TextBoxAusgabeDir.Text == "")
+                {
+                    btnBerechnenEnable = false;
+                }
+
+                // Prüfen ob ein Name für das Ausgabe-Shape angegeben ist
+                if (fliessrichtung_TextBoxAusgabeShapeName.Text == "")
                 {
                     btnBerechnenEnable = false;
                 }
@@ -334,12 +340,16 @@ namespace FloodAreaExtension.GUI
                     if (pVelocityRaster == null)
                     {
                         Utils.Logger.Error("FlowVelocity Grid nicht gefunden!");
+                        fliessrichtung_BtnBerechnen.Enabled = true;
+                        m_application.StatusBar.ProgressAnimation.Hide();
                         return;
                     }
                     IRaster pDirectionRaster = fliessrichtung_ComboBoxRichtungGrid.getRaster();
                     if (pDirectionRaster == null)
                     {
                         Utils.Logger.Error("Fliessrichtungs Grid nicht gefunden!");
+                        fliessrichtung_BtnBerechnen.Enabled = true;
+                        m_application.StatusBar.ProgressAnimation.Hide();
                         return;
                     }
 
@@ -373,6 +383,8 @@ namespace FloodAreaExtension.GUI
                 {
                     Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed") + "!");
                     Utils.Logger.Error("Python x64 konnte nicht gefunden werden!");
+                    fliessrichtung_BtnBerechnen.Enabled = true;
+                    m_application.StatusBar.ProgressAnimation.Hide();
                     return; // Abbruch da kompletter Installationspfad von Python nicht vorhanden ist
                 }
             }
@@ -392,15 +404,32 @@ namespace FloodAreaExtension.GUI
 
             // This runs on the helper thread started in executeFlowPython. Cancel can only reach
             // the process once m_Worker is assigned and m_CalculationInProgress is set below.
-            m_Worker = Process.Start(cmd);
+            try
+            {
+                m_Worker = Process.Start(cmd);
+            }
+            catch (Exception ex)
+            {
+                // The interpreter could not be started: reported on the form's thread, which
+                // enables Berechnen again.
+                Utils.Logger.Error("fliessrichtung.executeProcess() -> " + ex.Message + "\n" + ex.StackTrace);
+                Invoke(new Action(() =>
+                {
+                    fliessrichtung_BtnBerechnen.Enabled = true;
+                    m_application.StatusBar.ProgressAnimation.Hide();
+                    Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed") + "!");
+                }));
+                return;
+            }
 
             if (m_Worker != null)
             {
                 // Exited is raised only while EnableRaisingEvents is true. Without it, the form
-                // would never learn that the script has ended.
-                m_Worker.EnableRaisingEvents = true;
-                m_Worker.Exited += CalcAfterPython;
+                // would never learn that the script has ended. The state and the handler are set
+                // first, so that a script that has already ended still finishes the calculation.
                 m_CalculationInProgress = true;
+                m_Worker.Exited += CalcAfterPython;
+                m_Worker.EnableRaisingEvents = true;
             }
         }
 
@@ -504,6 +533,8 @@ namespace FloodAreaExtension.GUI
                         mxDocument.ActiveView.Refresh();
                         mxDocument.UpdateContents();
                     }
+                    // The search cursor holds the shapefile until it is released.
+                    ESRI.ArcGIS.ADF.ComReleaser.ReleaseCOMObject(oCursorWork);
 
                     // Fließrichtung-Form schließen
                     Close();

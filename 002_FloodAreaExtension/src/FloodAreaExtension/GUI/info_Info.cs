@@ -23,9 +23,8 @@ namespace FloodAreaExtension.GUI
 		/// </summary>
 		private void updateLang()
 		{
-			// The extension's version is its assembly's (FloodAreaExt.GUIVersion is the version of
-			// whichever assembly created the extension); the engine's is read as ModDef.WriteXmlSet
-			// reads it for VersionCore.
+			// The extension's version is its assembly's (as in FloodAreaExt.GUIVersion); the engine's
+			// is read as ModDef.WriteXmlSet reads it for VersionCore.
 			FileVersionInfo core = FileVersionInfo.GetVersionInfo(Utils.assemblyFolder + "\\x64\\FloodArea.exe");
 
 			info_LabelBeschreibung.Text = FloodAreaExt.ResourceManager.GetString("info_LabelBeschreibung");

@@ -248,7 +248,7 @@ namespace FloodAreaExtension.GUI
                         num2 = (int)enuml1.Current;
                     }
 
-                    // This one renderer instance is assigned to every marked layer.
+                    // Each marked layer gets a renderer of its own, made anew below.
                     IRasterStretchColorRampRenderer pRender = new RasterStretchColorRampRenderer();
 
                     //Uebernehmen des ColorRampStretch
@@ -262,6 +262,8 @@ namespace FloodAreaExtension.GUI
                     {
                         if ((num2 > -1 && num2 == k))
                         {
+                            pRender = new RasterStretchColorRampRenderer();
+                            pRasterStretch2Draw = (IRasterStretch2)pRender;
                             pRasterStretch2Draw.Invert = pStretch2Source.Invert;
                             IRasterStretchMinMax pStretchDraw = (IRasterStretchMinMax)pRasterStretch2Draw;
 
@@ -350,7 +352,7 @@ namespace FloodAreaExtension.GUI
                             // pClassCount.
                             object pClassBreaks = ((IClassify)pEqualInterval).ClassBreaks;
                             UID pClassID = ((IClassify)pEqualInterval).ClassID;
-                            ((IRasterClassifyUIProperties)pRenderSource).ClassificationMethod = pClassID;
+                            ((IRasterClassifyUIProperties)pRender).ClassificationMethod = pClassID;
 
                             pRender.ClassCount = pClassCount;
                             // "Value" is the raster's cell value field, which is the field the
@@ -390,7 +392,8 @@ namespace FloodAreaExtension.GUI
                             pRasterRenderNew.Raster = pRLayer1.Raster;
                             pRasterRenderNew.Update();
 
-                            // Entries 0 to ClassCount - 1 are copied from the template.
+                            // Entries 0 to ClassCount - 1 are copied from the template, and the
+                            // highest break, ClassCount, with them.
                             for (int i1 = 0; i1 < pRender.ClassCount; i1++)
                             {
                                 pRender.set_Break(i1, pRenderSource.get_Break(i1));
@@ -398,6 +401,7 @@ namespace FloodAreaExtension.GUI
 
                                 pRender.set_Symbol(i1, pRenderSource.get_Symbol(i1));
                             }
+                            pRender.set_Break(pRender.ClassCount, pRenderSource.get_Break(pRenderSource.ClassCount));
 
                             if (enuml1.MoveNext())
                             {

@@ -954,6 +954,7 @@ namespace FloodAreaExtension.GUI
             {
                 Core.Utils.Logger.Error("Error in calculation dialog!", ex);
                 Core.Utils.MsgError(Core.FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
+                settings_Berechnen.Enabled = true;
             }
             finally
             {

@@ -15,13 +15,14 @@ namespace FloodAreaExtension.GUI.CustomForms
 
         public MemoryBar()
         {
-            // UserPaint makes OnPaint draw the whole bar.
+            // UserPaint makes OnPaint draw the whole bar, scaled to the control, whatever part of
+            // it is repainted.
             SetStyle(ControlStyles.UserPaint, true);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = ClientRectangle;
             r.Width -= 4;
 
             // Negative Free means a shortage: the bar spans Used + Needed and a blue arrow marks
@@ -56,7 +57,7 @@ namespace FloodAreaExtension.GUI.CustomForms
 
         private void DrawRect(PaintEventArgs e, double start, double value, Brush color)
         {
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = ClientRectangle;
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
             e.Graphics.FillRectangle(color, 2 + (int)(r.Width * start), 2, (int)(r.Width * value), r.Height);
         }

@@ -47,7 +47,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                 m_filePath = "";
                 m_application = null;
                 m_groupLayer = "";
-                this.tooltip = new System.Windows.Forms.ToolTip
+                this.tooltip = new System.Windows.Forms.ToolTip(components)
                 {
                     IsBalloon = true
                 };
@@ -210,12 +210,13 @@ namespace FloodAreaExtension.GUI.CustomForms
                 }
                 List<IRasterLayer> rasterList = Core.Utils.GetRasterLayerFromToc(m_application);
                 // On first load the list has fewer than two items, so the two fixed entries land
-                // at indices 0 and 1 before any layer name.
+                // at indices 0 and 1 before any layer name; a later call does not add them again.
                 if (rasterList == null || Items.Count < 2)
                 {
-                    Items.AddRange(new object[] {
-                        Core.FloodAreaExt.ResourceManager.GetString("stuff_StSt"),
-                        Core.FloodAreaExt.ResourceManager.GetString("stuff_VonFestplatte")});
+                    if (Items.Count < 2)
+                        Items.AddRange(new object[] {
+                            Core.FloodAreaExt.ResourceManager.GetString("stuff_StSt"),
+                            Core.FloodAreaExt.ResourceManager.GetString("stuff_VonFestplatte")});
 
                     if (rasterList == null)
                     {

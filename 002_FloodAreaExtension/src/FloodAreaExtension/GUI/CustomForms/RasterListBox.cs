@@ -29,7 +29,7 @@ namespace FloodAreaExtension.GUI.CustomForms
             }
             else
             {
-                Graphics graphics = base.CreateGraphics();
+                using Graphics graphics = base.CreateGraphics();
                 object item = base.Items[hoveredIndex];
                 // Text is measured against the whole control width, so only entries wider than the
                 // box get a tooltip.
@@ -47,7 +47,7 @@ namespace FloodAreaExtension.GUI.CustomForms
         private void RasterListBox_MouseLeave(object sender, System.EventArgs e)
         {
             Point pt = this.PointToClient(Cursor.Position);
-            if (this.IndexFromPoint(pt) > 0)
+            if (this.IndexFromPoint(pt) >= 0)
             {
                 return;
             }
