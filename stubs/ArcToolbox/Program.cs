@@ -1,6 +1,7 @@
 // Stand-in for ArcToolbox (ArcGIS Desktop is not available here): the host's part and no more. It creates the
 // FloodArea toolbox, lists its tools, takes the tool "Durchfluss", fills its parameters from the command line in
-// ParameterInfo's order ("" leaves an optional one empty, several rasters are separated by ";"), validates and runs it, printing the messages of both.
+// ParameterInfo's order ("" leaves an optional one empty, several rasters are separated by ";"), validates and runs it,
+// printing the messages of both.
 using System;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geodatabase;
