@@ -71,7 +71,7 @@ namespace FADurchflussTool
                 IArray parameters = new ESRI.ArcGIS.esriSystem.Array();
 
                 //0 line shape
-                IGPParameterEdit3 in_SHAPE_Line = new GPParameterClass() as IGPParameterEdit3;
+                IGPParameterEdit3 in_SHAPE_Line = new GPParameterClass();
                 in_SHAPE_Line.DataType = new DEShapeFileType() as IGPDataType;
                 in_SHAPE_Line.Value = new DEShapeFile() as IGPValue;
                 in_SHAPE_Line.Direction = esriGPParameterDirection.esriGPParameterDirectionInput;
@@ -98,7 +98,7 @@ namespace FADurchflussTool
 
                 parameters.Add(input_Rasters);
                 //2 output line shape
-                IGPParameterEdit3 out_Shape_Line = new GPParameterClass() as IGPParameterEdit3;
+                IGPParameterEdit3 out_Shape_Line = new GPParameterClass();
                 out_Shape_Line.DataType = new DEShapeFileType() as IGPDataType;
                 out_Shape_Line.Value = new DEShapeFile() as IGPValue;
                 out_Shape_Line.Direction = esriGPParameterDirection.esriGPParameterDirectionOutput;
@@ -153,14 +153,14 @@ namespace FADurchflussTool
                 parameters.Add(pTimeStep);
 
                 //8 field for graphnames
-                IGPParameterEdit3 p00FieldtBetriebszustand = new GPParameterClass();
-                p00FieldtBetriebszustand.DataType = new FieldType() as IGPDataType;
-                p00FieldtBetriebszustand.AddDependency("input_SHAPE");
-                p00FieldtBetriebszustand.Direction = esriGPParameterDirection.esriGPParameterDirectionInput;
-                p00FieldtBetriebszustand.DisplayName = "Output Graphname Field";
-                p00FieldtBetriebszustand.Name = "out_Graph_Names";
-                p00FieldtBetriebszustand.ParameterType = esriGPParameterType.esriGPParameterTypeOptional;
-                parameters.Add(p00FieldtBetriebszustand);
+                IGPParameterEdit3 pGraphNames = new GPParameterClass();
+                pGraphNames.DataType = new FieldType() as IGPDataType;
+                pGraphNames.AddDependency("input_SHAPE");
+                pGraphNames.Direction = esriGPParameterDirection.esriGPParameterDirectionInput;
+                pGraphNames.DisplayName = "Output Graphname Field";
+                pGraphNames.Name = "out_Graph_Names";
+                pGraphNames.ParameterType = esriGPParameterType.esriGPParameterTypeOptional;
+                parameters.Add(pGraphNames);
 
                 return parameters;
             }
@@ -194,65 +194,65 @@ namespace FADurchflussTool
                 }
                 //Value Rasterdataset
                 IGPParameter3 pInputRasterDataset = paramvalues.get_Element(1) as IGPParameter3;
-                IGPMultiValue rGP_MV= m_GPUtilities.UnpackGPValue(pInputRasterDataset) as IGPMultiValue;
+                IGPMultiValue rasterGPMValue= m_GPUtilities.UnpackGPValue(pInputRasterDataset) as IGPMultiValue;
 
                 int countDIR = 0;
                 int countVEL = 0;
                 int startID = 1;
-                int countParamID = 4;
+                int sequenzNrLength = 4;
 
-                for (int i = 0; i < rGP_MV.Count; i++)
+                for (int i = 0; i < rasterGPMValue.Count; i++)
                 {
-                    IGPValue pValue= rGP_MV.get_Value(i);
+                    IGPValue pValue= rasterGPMValue.get_Value(i);
                     IRasterDataset pRD = null;
-                    bool b = false;
+                    bool found = false;
                     if (!(pValue is IGPRasterDataLayer))
                     {
                         string path = pValue.GetAsText();
                         int index = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         path = path.Remove(index, path.Length - index);// /I_1000/kombi
 
-                        string testForFileDir = path + @"\d" + createSequenzNr(startID, countParamID, "");
+                        string testForDirectionFile = path + @"\d" + createSequenzNr(startID, sequenzNrLength, "");
                         try
                         {
                             //raster test to create a valid test-case
-                            if (System.IO.Directory.Exists(testForFileDir) || System.IO.File.Exists(pValue.GetAsText()))
+                            if (System.IO.Directory.Exists(testForDirectionFile) || System.IO.File.Exists(pValue.GetAsText()))
                             {
-                                b = true;
+                                found = true;
                             }
                             else
                             {
-                                b = false;
+                                found = false;
                             }
                         }
                         catch (Exception)
                         {
                             pRD = null;
-                            b = false;
+                            found = false;
                         }
-                        if (pRD != null || b)
+                        if (pRD != null || found)
                         {
                             countDIR++;
                         }
-                        string testForFile = path + @"\v" + createSequenzNr(startID, countParamID, "");
+                        string testForVelocityFile = path + @"\v" + createSequenzNr(startID, sequenzNrLength, "");
                         try
                         {
                             //raster test to create a valid test-case
-                            if (System.IO.Directory.Exists(testForFile) || System.IO.File.Exists(pValue.GetAsText()))
+                            if (System.IO.Directory.Exists(testForVelocityFile) || System.IO.File.Exists(pValue.GetAsText()))
                             {
-                                b = true;
+                                found = true;
                             }
                             else
                             {
-                                b = false;
+                                found = false;
                             }
                         }
                         catch (Exception)
                         {
                             pRD = null;
-                            b = false;
+                            found = false;
                         }
-                        if (pRD != null || b)
+                        if (pRD != null || found)
                         {
                             countVEL++;
                         }
@@ -265,8 +265,8 @@ namespace FADurchflussTool
                         if (pRD != null) { countDIR++; countVEL++; }
                     }
                 }
-                if (countDIR != rGP_MV.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all directory Files can be found!");
-                if (countVEL != rGP_MV.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all velocity Files can be found!");
+                if (countDIR != rasterGPMValue.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all directory Files can be found!");
+                if (countVEL != rasterGPMValue.Count) validateMsgs.AddError(-1, "Parameter 1: No or not all velocity Files can be found!");
             }
             catch (Exception ex)
             {
@@ -308,71 +308,71 @@ namespace FADurchflussTool
                     string out_Graph_Names="";
 
                     // Init input parameters (parameterID 0)
-                    IGPParameter3 pInputSectionLine = paramvalues.get_Element(0) as IGPParameter3;
-                    IGPValue sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    IFeatureClass sectionLine = m_GPUtilities.OpenFeatureClassFromString(sectionLineGPValue.GetAsText());
+                    IGPParameter3 pInputParameter = paramvalues.get_Element(0) as IGPParameter3;
+                    IGPValue parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    IFeatureClass sectionLine = m_GPUtilities.OpenFeatureClassFromString(parameterGPValue.GetAsText());
 
                     // Init input parameters (parameterID 1)
-                    pInputSectionLine = paramvalues.get_Element(1) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
+                    pInputParameter = paramvalues.get_Element(1) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
 
-                    IGPMultiValue rasterGPMValue = (IGPMultiValue)sectionLineGPValue;
+                    IGPMultiValue rasterGPMValue = (IGPMultiValue)parameterGPValue;
                     for (int i = 0; i < rasterGPMValue.Count; i++)
                     {
                         IGPValue rasterGPValue = rasterGPMValue.get_Value(i);
-                        IRasterDataset RasterDataset;
+                        IRasterDataset rasterDataset;
 
                         if (rasterGPValue is IGPRasterDataLayer)
                         {
-                            m_GPUtilities.DecodeRasterLayer(rasterGPValue, out RasterDataset);
-                            rasters.Add(RasterDataset);
+                            m_GPUtilities.DecodeRasterLayer(rasterGPValue, out rasterDataset);
+                            rasters.Add(rasterDataset);
                         }
                         else
                         {
-                            RasterDataset = m_GPUtilities.OpenRasterDatasetFromString(rasterGPValue.GetAsText());
-                            rasters.Add(RasterDataset);
+                            rasterDataset = m_GPUtilities.OpenRasterDatasetFromString(rasterGPValue.GetAsText());
+                            rasters.Add(rasterDataset);
                         }
                     }
 
 
                     // Init output parameters (parameterID 2) (table with results)
-                    pInputSectionLine = paramvalues.get_Element(2) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    out_Shape_Line = sectionLineGPValue.GetAsText();
+                    pInputParameter = paramvalues.get_Element(2) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    out_Shape_Line = parameterGPValue.GetAsText();
 
                     // Output the dir for results (parameterID 3)
-                    pInputSectionLine = paramvalues.get_Element(3) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    out_DIR_CSV = sectionLineGPValue.GetAsText();
+                    pInputParameter = paramvalues.get_Element(3) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    out_DIR_CSV = parameterGPValue.GetAsText();
 
                     // Output the dir for results (parameterID 4)
-                    pInputSectionLine = paramvalues.get_Element(4) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    out_DIR_Graph = sectionLineGPValue.GetAsText();
+                    pInputParameter = paramvalues.get_Element(4) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    out_DIR_Graph = parameterGPValue.GetAsText();
 
                     // Output the dir for results (parameterID 5)
-                    pInputSectionLine = paramvalues.get_Element(5) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    out_DIR_Debug = sectionLineGPValue.GetAsText();
+                    pInputParameter = paramvalues.get_Element(5) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    out_DIR_Debug = parameterGPValue.GetAsText();
 
                     // Angle correction (parameterID 6)
-                    pInputSectionLine = paramvalues.get_Element(6) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
+                    pInputParameter = paramvalues.get_Element(6) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
 
                     try
                     {
-                        angCorrection = int.Parse(sectionLineGPValue.GetAsText());
+                        angCorrection = int.Parse(parameterGPValue.GetAsText());
                     }
                     catch (Exception)
                     {
                         angCorrection = 0;
                     }
                     // Timestep (parameterID 7)
-                    pInputSectionLine = paramvalues.get_Element(7) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
+                    pInputParameter = paramvalues.get_Element(7) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
                     try
                     {
-                        zStep = double.Parse(sectionLineGPValue.GetAsText());
+                        zStep = double.Parse(parameterGPValue.GetAsText());
                     }
                     catch (Exception)
                     {
@@ -381,9 +381,9 @@ namespace FADurchflussTool
                     
 
                     // Output & Input Graphname (parameterID 8)
-                    pInputSectionLine = paramvalues.get_Element(8) as IGPParameter3;
-                    sectionLineGPValue = m_GPUtilities.UnpackGPValue(pInputSectionLine);
-                    out_Graph_Names = sectionLineGPValue.GetAsText();
+                    pInputParameter = paramvalues.get_Element(8) as IGPParameter3;
+                    parameterGPValue = m_GPUtilities.UnpackGPValue(pInputParameter);
+                    out_Graph_Names = parameterGPValue.GetAsText();
 
                     // call work function
 
@@ -426,9 +426,8 @@ namespace FADurchflussTool
         {
             get
             { 
-                IGPFunctionFactory functionFactory = new FloodAreaTools.FAToolBox() as IGPFunctionFactory;
-                IName name = functionFactory.GetFunctionName(m_ToolName);
-                return name as IName;
+                IGPFunctionFactory functionFactory = new FloodAreaTools.FAToolBox();
+                return functionFactory.GetFunctionName(m_ToolName);
             }
         }
 
@@ -445,7 +444,7 @@ namespace FADurchflussTool
 
         public string HelpFile
         {
-            get { return ""; ; }
+            get { return ""; }
         }
 
         public bool IsLicensed()
