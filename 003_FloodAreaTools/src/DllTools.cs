@@ -19,10 +19,10 @@ namespace FloodAreaTools
             }
             catch
             {
-                String info2 = "Die DLL: " + aName + ".dll konnte nicht gefunden werden.";
-                if (info != null) info2 += "\nSuchpfad ist: " + info.DirectoryName + Path.DirectorySeparatorChar;
-                info2 += "\n\nBestimmte Funktionen der ToolBox stehen daher nicht zu Verfügung...";
-                MessageBox.Show(info2, "Warnung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                String message = "Die DLL: " + aName + ".dll konnte nicht gefunden werden.";
+                if (info != null) message += "\nSuchpfad ist: " + info.DirectoryName + Path.DirectorySeparatorChar;
+                message += "\n\nBestimmte Funktionen der ToolBox stehen daher nicht zu Verfügung...";
+                MessageBox.Show(message, "Warnung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             return null;           
         }
