@@ -97,16 +97,12 @@ namespace FloodAreaExtension.GUI
 
 			updateLang();
 
-			bool LoadLastLayer = true;
-
 			// One question decides for the whole load whether rasters named in the stored settings
 			// are added to the map.
-			DialogResult result = Utils.MsgQuestion(FloodAreaExt.ResourceManager.GetString("load_last_layer"));
-
-			LoadLastLayer = DialogResult.Yes.Equals(result);
+			bool LoadLastLayer = DialogResult.Yes.Equals(Utils.MsgQuestion(FloodAreaExt.ResourceManager.GetString("load_last_layer")));
 
 			if (rasterPath == null)
-				InitEmtpy(LoadLastLayer);
+				InitEmpty(LoadLastLayer);
 			else
 			{
 				// An empty path or one containing "def\\" counts as a metadata mismatch. The form
@@ -132,7 +128,7 @@ namespace FloodAreaExtension.GUI
 			m_ext.Parameter.CalculateFlood_rcBoxMoreGrid = rasterPath;
 		}
 
-		private void InitEmtpy(bool loadOldLayer)
+		private void InitEmpty(bool loadOldLayer)
 		{
 			IMxDocument MxDoc = m_application.Document as IMxDocument;
 
@@ -159,12 +155,12 @@ namespace FloodAreaExtension.GUI
 
 			if (layer == null) return false;
 
-			bool b = false;
+			bool valid = false;
 
 			if (box.SelectedIndex >= 2 && layer.Name != "" && layer.FilePath != "")
-				b = true;
+				valid = true;
 
-			return b;
+			return valid;
 		}
 
 		/// <summary>
@@ -199,14 +195,14 @@ namespace FloodAreaExtension.GUI
 
 			settings_Settings settingsDialog = new settings_Settings(m_application);
 
-			string winPosT_str = MetaDataConfig.Read("FloodArea/CommonInfo/WinPositionTop");
+			string winPos_str = MetaDataConfig.Read("FloodArea/CommonInfo/WinPositionTop");
 			// int.Parse throws if the stored position is not an integer.
-			if (!string.IsNullOrEmpty(winPosT_str))
-				settingsDialog.Top = int.Parse(winPosT_str);
+			if (!string.IsNullOrEmpty(winPos_str))
+				settingsDialog.Top = int.Parse(winPos_str);
 
-			winPosT_str = MetaDataConfig.Read("FloodArea/CommonInfo/WinPositionLeft");
-			if (!string.IsNullOrEmpty(winPosT_str))
-				settingsDialog.Left = int.Parse(winPosT_str);
+			winPos_str = MetaDataConfig.Read("FloodArea/CommonInfo/WinPositionLeft");
+			if (!string.IsNullOrEmpty(winPos_str))
+				settingsDialog.Left = int.Parse(winPos_str);
 
 			DialogResult result = settingsDialog.ShowDialog();
 			// Abort or Cancel in the settings dialog closes this form too. Any other result shows
@@ -247,8 +243,7 @@ namespace FloodAreaExtension.GUI
 				}
 				else
 				{
-					MetaDataRaster metaR_calcF = new MetaDataRaster(gridpath);
-					var metaset = metaR_calcF.Load();
+					var metaset = new MetaDataRaster(gridpath).Load();
 
 					// A continuation grid counts as having metadata when its sidecar loads and its
 					// stored simulation time string is non-empty. The flag is kept for later steps.
@@ -417,7 +412,7 @@ namespace FloodAreaExtension.GUI
 			string unitToString;
 			try
 			{
-				var units = ((IProjectedCoordinateSystem)coordsys).CoordinateUnit;
+				var units = coordsys.CoordinateUnit;
 				DTMlinearUnits = units.MetersPerUnit;
 
 				// Unit names show underscores as spaces, e.g. "Foot_US" shows as "Foot US".
@@ -637,8 +632,7 @@ namespace FloodAreaExtension.GUI
 
 			if (!string.IsNullOrEmpty(rcBox.rasterpath()))
 			{
-				var actTime = MetaDataConfig.Read("FloodArea/OutputSettings/SimulationTime", rcBox.rasterpath());
-				m_ext.Parameter.FngStartTime = Int32.TryParse(actTime, out int startTime) ? startTime : 0;
+				m_ext.Parameter.FngStartTime = Int32.TryParse(MetaDataConfig.Read("FloodArea/OutputSettings/SimulationTime", rcBox.rasterpath()), out int startTime) ? startTime : 0;
 			}
 		}
 
@@ -713,20 +707,20 @@ namespace FloodAreaExtension.GUI
 				return false;
 			}
 
-			double DTMlinearUnits = 1.0;
+			double rasterLinearUnits = 1.0;
 
 			try
 			{
 				// If the unit cannot be read, 1.0 is kept, so UnitToString and the unit comparison
 				// below still decide.
-				DTMlinearUnits = ((IProjectedCoordinateSystem)coordsys).CoordinateUnit.MetersPerUnit;
+				rasterLinearUnits = coordsys.CoordinateUnit.MetersPerUnit;
 			}
 			catch (Exception exc)
 			{
 				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("rasterNoLinearUnits"));
 				Utils.Logger.Error("calculateFloodarea.GridBoxActions", exc);
 			}
-			string unitToString = ModDef.UnitToString(DTMlinearUnits);
+			string unitToString = ModDef.UnitToString(rasterLinearUnits);
 
 			if (unitToString == "")
 			{
@@ -771,7 +765,7 @@ namespace FloodAreaExtension.GUI
 
 			// Exact double comparison of metres per unit. Units that are close but not equal, such
 			// as 0.3048 and 0.3048006096, are rejected.
-			if (dgmCoordinateSystem.CoordinateUnit.MetersPerUnit != DTMlinearUnits)
+			if (dgmCoordinateSystem.CoordinateUnit.MetersPerUnit != rasterLinearUnits)
 			{
 				Utils.MsgError(FloodAreaExt.ResourceManager.GetString("rasterLinearNoMatch"));
 				Utils.Logger.Error(FloodAreaExt.ResourceManager.GetString("rasterLinearNoMatch"));
@@ -831,9 +825,7 @@ namespace FloodAreaExtension.GUI
 			// "?".
 			if (calculatefloodarea_ComboBoxHochEinheit.SelectedIndex >= 0)
 			{
-				var selItem = calculatefloodarea_ComboBoxHochEinheit.Items[calculatefloodarea_ComboBoxHochEinheit.SelectedIndex];
-				string unitToStr = selItem.ToString();
-				m_ext.Parameter.CalculateFlood_cBoxHochEinheit = unitToStr;
+				m_ext.Parameter.CalculateFlood_cBoxHochEinheit = calculatefloodarea_ComboBoxHochEinheit.Items[calculatefloodarea_ComboBoxHochEinheit.SelectedIndex].ToString();
 			}
 			else
 				calculatefloodarea_ComboBoxHochEinheit.SelectedIndex = 0;
@@ -847,17 +839,17 @@ namespace FloodAreaExtension.GUI
 		/// <returns>Einstellungen gültig?</returns>
 		private bool enableBtnWeiter()
 		{
-			bool b = true;
+			bool allValid = true;
 
 			// Filling maps need a Raster in the first comboBox
 			if (!ValidRaster(calculatefloodarea_ComboBoxModell, m_layer))
 			{
-				b = false;
+				allValid = false;
 			}
 			// Index 0 is "?", so a real height unit must be chosen.
 			if (calculatefloodarea_ComboBoxHochEinheit.SelectedIndex < 1)
 			{
-				b = false;
+				allValid = false;
 			}
 
 			// enable and show message for the Wasserstand tab
@@ -868,7 +860,7 @@ namespace FloodAreaExtension.GUI
 				if (!ValidRaster(calculatefloodarea_ComboBoxGewaesser, m_layer) ||
 					calculatefloodarea_ComboBoxGewaesser.SelectedIndex == calculatefloodarea_ComboBoxModell.SelectedIndex)
 				{
-					b = false;
+					allValid = false;
 				}
 			}
 
@@ -877,7 +869,7 @@ namespace FloodAreaExtension.GUI
 			{
 				if (calculatefloodarea_TextBoxZuflussLinie.Enabled && calculatefloodarea_TextBoxZuflussLinie.Text == "")
 				{
-					b = false;
+					allValid = false;
 				}
 
 				FileInfo zuflussGangLinieFile;
@@ -893,7 +885,7 @@ namespace FloodAreaExtension.GUI
 				zuflussGangLinieFile = new FileInfo(zglName);
 				if (!zuflussGangLinieFile.Exists && calculatefloodarea_TextBoxZuflussLinie.Enabled)
 				{
-					b = false;
+					allValid = false;
 				}
 
 				// The coordinates file is optional. If a path is given, its folder and the file
@@ -903,7 +895,7 @@ namespace FloodAreaExtension.GUI
 					zuflussGangLinieFile = new FileInfo(calculatefloodarea_TextBoxXYAusDatei.Text);
 					if (!zuflussGangLinieFile.Directory.Exists || !zuflussGangLinieFile.Exists)
 					{
-						b = false;
+						allValid = false;
 					}
 				}
 				#endregion
@@ -914,23 +906,23 @@ namespace FloodAreaExtension.GUI
 			{
 				if (!ValidRaster(calculatefloodarea_ComboBoxBeregnungArea, m_layer))
 				{
-					b = false;
+					allValid = false;
 				}
 
 				var gangLinieFile = !String.IsNullOrEmpty(calculatefloodarea_TextBoxBeregnungGangLinie.Text) ? new FileInfo(calculatefloodarea_TextBoxBeregnungGangLinie.Text) : null;
 				if (gangLinieFile == null)
 				{
-					b = false;
+					allValid = false;
 				}
 				if (!ValidRaster(calculatefloodarea_ComboBoxBeregnungArea, m_layer))
 				{
-					b = false;
+					allValid = false;
 				}
 			}
 			
-			calculatefloodarea_BtnWeiter.Enabled = b;
+			calculatefloodarea_BtnWeiter.Enabled = allValid;
 
-			return b;
+			return allValid;
 		}
 
 		/// <summary>
@@ -1006,12 +998,12 @@ namespace FloodAreaExtension.GUI
 		{
 			double e = 0;
 			double n = 0;
-			double h = 0;
+			double mindWasserStand = 0;
 
-			int iHisto = 0;
-			int iMes = 0;
+			int zielKoord = 0;
+			int pumpFlag = 0;
 
-			String dauertext = "";
+			String restStr = "";
 
 			NumberFormatInfo provider = CultureInfo.GetCultureInfo("en-US").NumberFormat;
 
@@ -1113,26 +1105,26 @@ namespace FloodAreaExtension.GUI
 						// fields, or "10.5" in one of them, throws and ends the whole read in the
 						// outer catch.
 						if (split[3] != null)
-							iHisto = Int32.Parse(split[3]);
+							zielKoord = Int32.Parse(split[3]);
 
 						if (split[4] != null)
-							h = Int32.Parse(split[4]);
+							mindWasserStand = Int32.Parse(split[4]);
 
 						if (split[5] != null)
-							iMes = Int32.Parse(split[5]);
+							pumpFlag = Int32.Parse(split[5]);
 
 						// Fields after the pump flag are this line's remaining text.
-						dauertext = "";
+						restStr = "";
 						for (int k = 6; k < split.Length; k++)
 						{
-							if (split[k] != null) dauertext = dauertext + split[k];
+							if (split[k] != null) restStr = restStr + split[k];
 						}
 
 						IPoint point = new PointClass();
 						point.X = e;
 						point.Y = n;
 
-						clsPoint rpoint = new clsPoint(calculatefloodarea_ComboBoxModell, m_application, point, iHisto, iMes, h, dauertext);
+						clsPoint rpoint = new clsPoint(calculatefloodarea_ComboBoxModell, m_application, point, zielKoord, pumpFlag, mindWasserStand, restStr);
 						m_ext.PointListCollection.Add(rpoint);
 					}// Ende des While
 
@@ -1242,24 +1234,23 @@ namespace FloodAreaExtension.GUI
 
 		private bool checkZuflussgangLinie()
 		{
-			string temp = "";
+			string hydrographPath = "";
 			int actTab = calculatefloodarea_TabsBerBerechnen.SelectedIndex;
 			// Tabs 1 and 4 test the inflow file, 2 and 5 the rainfall file. Any other tab returns
 			// false.
 			if (actTab == 1 || actTab == 4)
 			{
-				temp = calculatefloodarea_TextBoxZuflussLinie.Text;
+				hydrographPath = calculatefloodarea_TextBoxZuflussLinie.Text;
 			}
 			else if (actTab == 2 || actTab == 5)
 			{
-				temp = calculatefloodarea_TextBoxBeregnungGangLinie.Text;
+				hydrographPath = calculatefloodarea_TextBoxBeregnungGangLinie.Text;
 			}
 
-			if (temp != "")
+			if (hydrographPath != "")
 			{
-				var fileInfo = new FileInfo(temp);
 				// EndsWith is case-sensitive here: "flow.txt" passes, "flow.TXT" does not.
-				if (fileInfo.Exists && temp.EndsWith(".txt"))
+				if (new FileInfo(hydrographPath).Exists && hydrographPath.EndsWith(".txt"))
 				{
 					return true;
 				}
@@ -1419,7 +1410,7 @@ namespace FloodAreaExtension.GUI
 				// This flag comes from the common settings, but the switch file check below sets
 				// the final state.
 				if (loadOldLayer)
-					fng_chBoxZeitlichVarBereg.Checked = (MetaDataConfig.Read("FloodArea/RainstormOption/TimeVariableRain") == "true") ? true : false;
+					fng_chBoxZeitlichVarBereg.Checked = (MetaDataConfig.Read("FloodArea/RainstormOption/TimeVariableRain") == "true");
 
 				tempText = MetaDataConfig.Read("FloodArea/RainstormOption/DischargeIndexTimeSwitch_txt", rasterPath);
 				if (tempText != "" && !tempText.EndsWith(".txt"))
@@ -1467,7 +1458,7 @@ namespace FloodAreaExtension.GUI
 				// This flag is overwritten below: the option is on exactly when a subarea index
 				// raster is stored.
 				if (loadOldLayer)
-					fng_chBoxRaumlichBereg.Checked = (MetaDataConfig.Read("FloodArea/RainstormOption/MultipleRainHydrograph") == "true") ? true : false;
+					fng_chBoxRaumlichBereg.Checked = (MetaDataConfig.Read("FloodArea/RainstormOption/MultipleRainHydrograph") == "true");
 
 				tempText = MetaDataConfig.Read("FloodArea/RainstormOption/RainfallSubareaIndex_ras", rasterPath);
 				if (tempText != "")
@@ -1629,7 +1620,7 @@ namespace FloodAreaExtension.GUI
 				#region Infiltration
 				// This flag is always read from the common settings, not from the raster's
 				// metadata.
-				fng_chBoxInfiltration.Checked = (MetaDataConfig.Read("FloodArea/CommonInfo/Infiltration") == "true") ? true : false;
+				fng_chBoxInfiltration.Checked = (MetaDataConfig.Read("FloodArea/CommonInfo/Infiltration") == "true");
 
                 tempText = MetaDataConfig.Read("FloodArea/CommonInfo/InfiltrationRas", rasterPath);
 
@@ -1687,10 +1678,10 @@ namespace FloodAreaExtension.GUI
 						calculatefloodarea_ComboBoxMoreGrid.searchAndActivate(tempText);
 					}
 
-					var elevationModel = MetaDataConfig.Read("FloodArea/CommonInfo/rBtnContinueGridRelElevation", rasterPath);
+					var relElevation = MetaDataConfig.Read("FloodArea/CommonInfo/rBtnContinueGridRelElevation", rasterPath);
 					// "1" means relative elevation. Any other value checks the absolute button,
 					// whose handler then unchecks the relative one.
-					calculatefloodarea_radioBtnContinueGridAbsElevation.Checked = (elevationModel != "1");
+					calculatefloodarea_radioBtnContinueGridAbsElevation.Checked = (relElevation != "1");
 				}
 
 				// Setting these check boxes runs their handlers, which enable the tab's controls
@@ -1825,7 +1816,7 @@ namespace FloodAreaExtension.GUI
 		/// Weiter until enableBtnWeiter runs after further input. Switching off resets the raster,
 		/// clears the modification file and re-checks.
 		/// </summary>
-		private void calculatefloodarea_CheckBoxKombZufluss_CheckedChanged(object sender, EventArgs e)
+		private void Fng_chBoxWasserstand_CheckedChanged(object sender, EventArgs e)
 		{
 			m_ext.Parameter.FngChBoxWasserstand = fng_chBoxWasserstand.Checked;
 
@@ -1855,7 +1846,7 @@ namespace FloodAreaExtension.GUI
 			((RasterComboBox)sender).ComboBox_KeyDown(sender, e);
 		}
 
-		private void calculatefloodarea_ComboBoxRauhSchwellenwert_KeyPress(object sender, KeyEventArgs e)
+		private void calculatefloodarea_ComboBoxRauhSchwellenwert_KeyDown(object sender, KeyEventArgs e)
 		{
 			((RasterComboBox)sender).ComboBox_KeyDown(sender, e);
 		}
@@ -2447,7 +2438,7 @@ namespace FloodAreaExtension.GUI
 			fng_chBoxWasserstand.TabIndex = 8;
 			fng_chBoxWasserstand.Text = "die Option Wasserstand  aktivieren";
 			fng_chBoxWasserstand.UseVisualStyleBackColor = true;
-			fng_chBoxWasserstand.CheckedChanged += new System.EventHandler(calculatefloodarea_CheckBoxKombZufluss_CheckedChanged);
+			fng_chBoxWasserstand.CheckedChanged += new System.EventHandler(Fng_chBoxWasserstand_CheckedChanged);
 			// 
 			// calculatefloodarea_GroupBoxFlutHohe
 			// 
@@ -3198,7 +3189,7 @@ namespace FloodAreaExtension.GUI
 			calculatefloodarea_ComboBoxRauhSchwellenwert.Size = new System.Drawing.Size(372, 23);
 			calculatefloodarea_ComboBoxRauhSchwellenwert.TabIndex = 1;
 			calculatefloodarea_ComboBoxRauhSchwellenwert.SelectedIndexChanged += new System.EventHandler(rauhSchwellenwert_IndexChanged);
-			calculatefloodarea_ComboBoxRauhSchwellenwert.KeyDown += new System.Windows.Forms.KeyEventHandler(calculatefloodarea_ComboBoxRauhSchwellenwert_KeyPress);
+			calculatefloodarea_ComboBoxRauhSchwellenwert.KeyDown += new System.Windows.Forms.KeyEventHandler(calculatefloodarea_ComboBoxRauhSchwellenwert_KeyDown);
 			// 
 			// calculatefloodarea_ComboBoxGewaesser
 			// 
