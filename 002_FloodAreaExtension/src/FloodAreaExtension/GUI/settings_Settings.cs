@@ -335,12 +335,12 @@ namespace FloodAreaExtension.GUI
                 IMxDocument pMxDoc = (IMxDocument) m_application.Document;
                 IMap map = pMxDoc.FocusMap;
                 UID uid = new UIDClass {Value = @"{D02371C7-35F7-11D2-B1F2-00C04F8EDEFF}"};
-                IEnumLayer layer = map.get_Layers(uid, true);
-                ILayer wrapper = layer.Next();
+                IEnumLayer enumLayer = map.get_Layers(uid, true);
+                ILayer layer = enumLayer.Next();
                 bool alreadyAsked = false;
 
-                while (wrapper != null) {
-                    IDataset dataset = (IDataset) wrapper;
+                while (layer != null) {
+                    IDataset dataset = (IDataset) layer;
                     string source = dataset.Workspace.PathName + @"\" + dataset.Name;
 
                     // Characters 1 to 4 of the name are the grid number. Only numbers above
@@ -363,12 +363,12 @@ namespace FloodAreaExtension.GUI
                         }
 
                         // Remove the grid and forget about it
-                        map.DeleteLayer(wrapper);
+                        map.DeleteLayer(layer);
                         // Dropping the entry means each file removes at most one layer.
                         duplicateRasterSources.RemoveAt(i);
                     }
 
-                    wrapper = layer.Next();
+                    layer = enumLayer.Next();
                 }
             }
 
@@ -689,11 +689,11 @@ namespace FloodAreaExtension.GUI
                         m_ramp = (IColorRamp)styleGalleryItem.Item;
                         // 142 colours for the 142-pixel-wide preview, one per column.
                         m_ramp.Size = 142;
-                        bool b;
-                        m_ramp.CreateRamp(out b);
-                        if (!b)
+                        bool ok;
+                        m_ramp.CreateRamp(out ok);
+                        if (!ok)
                             break;
-                        picBox.Image = (Bitmap)BuildColorRampPreview();
+                        picBox.Image = BuildColorRampPreview();
                         break;
                     }
                     styleGalleryItem = esriStyleGalleryEnum.Next();
@@ -715,7 +715,6 @@ namespace FloodAreaExtension.GUI
             for (int i = 0; i < bitMap.Height; i++)
                 for (int j = 0; j < bitMap.Width; j++)
                 {
-                    var argb = bitMap.GetPixel(j, i);
                     //get the rgb values from the arcgis color ramp
                     Color c = Color.FromArgb(m_ramp.get_Color(j).RGB);
                     // The three-argument FromArgb gives full opacity whatever the high byte of the
@@ -735,7 +734,7 @@ namespace FloodAreaExtension.GUI
 
         private void settings_TextMaxExVol_TextChanged(object sender, EventArgs e)
         {
-            m_ext.Parameter.Settings_tBoxMaxExVol = settings_TextMaxExVol.StrValue(); ;
+            m_ext.Parameter.Settings_tBoxMaxExVol = settings_TextMaxExVol.StrValue();
         }
 
         private void settings_textBoxCntLegendClass_TextChanged(object sender, EventArgs e)
@@ -799,10 +798,10 @@ namespace FloodAreaExtension.GUI
                 settings_getTempFolderDlg.SelectedPath = tempDir;
 
                 //          Check for stale backups in temp dir
-                Func<string, bool> CheckRaster = (string i) => Regex.IsMatch(i, @"^.*_floodarea_backup[\d]+\.dat$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+                Func<string, bool> CheckBackup = (string i) => Regex.IsMatch(i, @"^.*_floodarea_backup[\d]+\.dat$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
                 // Matches names ending in _floodarea_backup, digits and .dat, ignoring case. Each
                 // failed delete is reported and the rest still run.
-                List<string> staleBackups = Directory.GetFiles(tempDir).Where(CheckRaster).ToList();
+                List<string> staleBackups = Directory.GetFiles(tempDir).Where(CheckBackup).ToList();
                 if (staleBackups.Count > 0) {
                     string msg = Core.FloodAreaExt.ResourceManager.GetString("backup_files_found");
                     string cap = Core.FloodAreaExt.ResourceManager.GetString("backup_files_found_caption");
@@ -918,8 +917,8 @@ namespace FloodAreaExtension.GUI
                 }
 
                 // check the grids from the previous steps and delete residual grids
-                int nrResGrids_;
-                if (!DeleteOldGridsForCalculation(paramList, "o", out nrResGrids_))
+                int nrResGrids;
+                if (!DeleteOldGridsForCalculation(paramList, "o", out nrResGrids))
                 {
                     return;
                 }
@@ -943,7 +942,7 @@ namespace FloodAreaExtension.GUI
                 if (dlg.DialogResult != DialogResult.Abort && calculationControl.CalculationResultCode == 0)
                 {
                     //upload layer after the calculation
-                    loadResultLayers(nrResGrids_);
+                    loadResultLayers(nrResGrids);
                 }
 
                 Core.Utils.Logger.Info("Calculation process finished!");
@@ -1071,23 +1070,20 @@ namespace FloodAreaExtension.GUI
                 {
                     Geoprocessor gp = new Geoprocessor();
                     cr.ManageLifetime(gp);
-                    string ass1Path = settings_TextDirOutGrid.Text + @"\output\o";
-                    string ass2Path = settings_TextDirOutGrid.Text + @"\velocity\v";
-                    string ass3Path = settings_TextDirOutGrid.Text + @"\direction\d";
+                    string outGridPath = settings_TextDirOutGrid.Text + @"\output\o";
+                    string velocityGridPath = settings_TextDirOutGrid.Text + @"\velocity\v";
+                    string directionGridPath = settings_TextDirOutGrid.Text + @"\direction\d";
 
                     for (int i = m_weiterShift + 1; i < number + 1; i++)
                     {
                         string zahl = String.Format("{0:0000}", i) + ".tif";
-                        string ass1 = ass1Path + zahl; //out-grid
-                        DeleteRaster(ass1, gp);
+                        DeleteRaster(outGridPath + zahl, gp); //out-grid
 
 
-                        string ass2 = ass2Path + zahl; //velocity-grid
-                        DeleteRaster(ass2, gp);
+                        DeleteRaster(velocityGridPath + zahl, gp); //velocity-grid
 
 
-                        string ass3 = ass3Path + zahl; //direction-grid
-                        DeleteRaster(ass3, gp);
+                        DeleteRaster(directionGridPath + zahl, gp); //direction-grid
                     }
                 }
                 return true;
@@ -1161,9 +1157,9 @@ namespace FloodAreaExtension.GUI
             finally
             {
                 // NUDs
-                settings_numericUpDownSIntH.Value = Convert.ToInt32(SaveInterval.Hours) + Convert.ToInt32(SaveInterval.Days) * 24;
-                settings_numericUpDownSIntM.Value = Convert.ToInt32(SaveInterval.Minutes);
-                settings_numericUpDownSIntS.Value = Convert.ToInt32(SaveInterval.Seconds);
+                settings_numericUpDownSIntH.Value = SaveInterval.Hours + SaveInterval.Days * 24;
+                settings_numericUpDownSIntM.Value = SaveInterval.Minutes;
+                settings_numericUpDownSIntS.Value = SaveInterval.Seconds;
             }
 
             string metaSimDura = Core.MetaDataConfig.Read("FloodArea/InputParameters/SimulationDuration", optRasterPath);
@@ -1182,8 +1178,8 @@ namespace FloodAreaExtension.GUI
             {
                 // NUDs
                 settings_numericUpDownRainDurH.Value = (int)SimDura.TotalHours;
-                settings_numericUpDownRainDurM.Value = Convert.ToInt32(SimDura.Minutes);
-                settings_numericUpDownRainDurS.Value = Convert.ToInt32(SimDura.Seconds);
+                settings_numericUpDownRainDurM.Value = SimDura.Minutes;
+                settings_numericUpDownRainDurS.Value = SimDura.Seconds;
             }
 
             // Only a continue raster supplies a start time. A fresh run starts at 0.
@@ -1249,20 +1245,19 @@ namespace FloodAreaExtension.GUI
             {
                 IMxDocument pMxDoc = (IMxDocument)m_application.Document;
                 IMap pMap = pMxDoc.FocusMap;
-                int i = maxNr;
                 List<ILayer> functionRasterLayers = new List<ILayer>();
                 string folderpath = settings_TextDirOutGrid.Text + @"\output";
                 int curRNr = m_weiterShift + 1;
                 bool found = false;
 
-                while (curRNr <= i)
+                while (curRNr <= maxNr)
                 {
 
                     String gridName = string.Format("{0:0000}", curRNr);
                     string rasterName = "o" + gridName + ".tif";
-                    string tmp; //tmporary outputpath
+                    string rasterPath; //output raster path
 
-                    tmp = folderpath + System.IO.Path.DirectorySeparatorChar + rasterName;
+                    rasterPath = folderpath + System.IO.Path.DirectorySeparatorChar + rasterName;
                     IEnumLayer pLayers = pMap.get_Layers(null, true);
                     pLayers.Reset();
                     ILayer pLayer = pLayers.Next();
@@ -1272,7 +1267,7 @@ namespace FloodAreaExtension.GUI
                         if ((pLayer is IDataset))
                         {
                             IDataset ds = (IDataset)pLayer;
-                            if ((ds.Workspace.PathName + System.IO.Path.DirectorySeparatorChar + ds.Name) == tmp)
+                            if ((ds.Workspace.PathName + System.IO.Path.DirectorySeparatorChar + ds.Name) == rasterPath)
                             {
                                 found = true;
                                 break;
@@ -1289,7 +1284,7 @@ namespace FloodAreaExtension.GUI
                         return true;
                     }
 
-                    IRasterDataset rasterDataset = Core.Utils.OpenRasterDataset(tmp);
+                    IRasterDataset rasterDataset = Core.Utils.OpenRasterDataset(rasterPath);
                     if (rasterDataset == null || found)
                     {
                         return false;
@@ -1319,8 +1314,8 @@ namespace FloodAreaExtension.GUI
                     pRasRender.Raster = funcResRasterData.CreateDefaultRaster();
                     pRasRender.Update();
 
-                    bool b;
-                    m_ramp.CreateRamp(out b);
+                    bool ok;
+                    m_ramp.CreateRamp(out ok);
 
                     rstrStretchCR.BandIndex = 0;
                     rstrStretchCR.ColorRamp = m_ramp;
@@ -1436,15 +1431,14 @@ namespace FloodAreaExtension.GUI
 
                 while ((Core.Utils.GetLayerAtIndex(c, pMap) != null) && (c < nr - 1))
                 {
-                    var l1 = Core.Utils.GetLayerAtIndex(c, pMap) as RasterLayer;
+                    var pRasterLayer = Core.Utils.GetLayerAtIndex(c, pMap) as RasterLayer;
 
-                    if (l1 != null)
+                    if (pRasterLayer != null)
                     {
                         if (countResultLayer < nr - 1)
                         {
                             IRasterClassifyColorRampRenderer pClRenderer = new RasterClassifyColorRampRendererClass();
                             IRasterRenderer pRasRender = (IRasterRenderer)pClRenderer;
-                            var pRasterLayer = l1;
                             pRasRender.Raster = pRasterLayer.Raster;
 
                             IClassify pClassify = new EqualIntervalClass();
@@ -1474,8 +1468,8 @@ namespace FloodAreaExtension.GUI
                             // Resizing the shared ramp to one colour per class also changes it for
                             // any later use of m_ramp.
                             m_ramp.Size = cnt;
-                            bool b;
-                            m_ramp.CreateRamp(out b);
+                            bool ok;
+                            m_ramp.CreateRamp(out ok);
                             ISimpleFillSymbol simF = new SimpleFillSymbol();
                             for (int p = 0; p <= pClRenderer.ClassCount - 1; p++)
                             {
@@ -1484,19 +1478,19 @@ namespace FloodAreaExtension.GUI
                                 pClRenderer.set_Label(p, Math.Round(vbrarray[p], 4).ToString());
                             }
 
-                            if ((l1).Name.Length >= "o".Length &&
-                                (l1).Name.Substring(0, "o".Length) == "o")
+                            if (pRasterLayer.Name.Length >= "o".Length &&
+                                pRasterLayer.Name.Substring(0, "o".Length) == "o")
                             {
-                                l1.Renderer = (IRasterRenderer)pClRenderer;
-                                ((ILegendInfo)l1).get_LegendGroup(0).Visible = false;
+                                pRasterLayer.Renderer = (IRasterRenderer)pClRenderer;
+                                ((ILegendInfo)pRasterLayer).get_LegendGroup(0).Visible = false;
                                 countResultLayer++;
                             }
                         }
                     }
 
-                    if (l1 is GroupLayer)
+                    if (pRasterLayer is GroupLayer)
                     {
-                        ICompositeLayer compLayer = (ICompositeLayer)l1;
+                        ICompositeLayer compLayer = (ICompositeLayer)pRasterLayer;
                         c += compLayer.Count;
                     }
                     c++;
@@ -1538,16 +1532,16 @@ namespace FloodAreaExtension.GUI
                 Oper.SourceMap = pMap;
                 while (Core.Utils.GetLayerAtIndex(c, pMap) != null)
                 {
-                    ILayer _temp_1 = Core.Utils.GetLayerAtIndex(c, pMap);
+                    ILayer pLayer = Core.Utils.GetLayerAtIndex(c, pMap);
                     try
                     {
-                        while (_temp_1 is GroupLayer)
+                        while (pLayer is GroupLayer)
                         {
-                            ICompositeLayer compLayer = (ICompositeLayer)_temp_1;
+                            ICompositeLayer compLayer = (ICompositeLayer)pLayer;
 
                             // Skips the group entry plus its Count children.
                             c += compLayer.Count + 1;
-                            _temp_1 = Core.Utils.GetLayerAtIndex(c, pMap);
+                            pLayer = Core.Utils.GetLayerAtIndex(c, pMap);
                         }
                     }
                     catch (Exception e)
@@ -1555,9 +1549,9 @@ namespace FloodAreaExtension.GUI
                         Core.Utils.MsgError(e.ToString());
                     }
                     // Do not group by name
-                    if (_temp_1 is RasterLayer)
+                    if (pLayer is RasterLayer)
                     {
-                        IRasterLayer rLayer = (IRasterLayer)_temp_1;
+                        IRasterLayer rLayer = (IRasterLayer)pLayer;
                         int d = m_weiterShift + 1;
                         // Compares against grid numbers m_weiterShift + 1 to m_weiterShift + nr,
                         // ignoring case.
@@ -1567,7 +1561,7 @@ namespace FloodAreaExtension.GUI
                             //Änderungen für Mehrfachberechnung: hinzufüge nur, wenn das entsprechende Grid noch nicht vorhanden ist
                             if (Path.GetFullPath(settings_TextDirOutGrid.Text + @"\output\o" + string.Format("{0:0000}", d) + ".tif").Equals(rLayer.FilePath, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Oper.AddLayer(_temp_1);
+                                Oper.AddLayer(pLayer);
                             }
                             d++;
                         }
