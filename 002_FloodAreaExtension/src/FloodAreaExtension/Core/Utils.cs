@@ -124,8 +124,7 @@ namespace FloodAreaExtension.Core
                                     string suffix = DateTime.Now.Date.ToString("ddMMyyyy").Replace(".", "");
                                     // This is the same logs folder that GetWorkPath creates and
                                     // tests for write access.
-                                    string fileName = RegistryUtils.ReadUserRegistry("Software\\pridatec GmbH\\FloodArea", "FloodData") + "\\logs\\log" + suffix + ".txt";
-                                    appender.File = fileName;
+                                    appender.File = RegistryUtils.ReadUserRegistry("Software\\pridatec GmbH\\FloodArea", "FloodData") + "\\logs\\log" + suffix + ".txt";
                                     // ActivateOptions must follow the change of File, otherwise
                                     // the appender keeps writing to the file it opened before.
                                     appender.ActivateOptions();
@@ -216,10 +215,10 @@ namespace FloodAreaExtension.Core
                     {
                         if (l is IGroupLayer)
                         {
-                            string test = CheckLayerMembership(layer, (ICompositeLayer)l);
-                            if (!string.IsNullOrEmpty(test))
+                            string name = CheckLayerMembership(layer, (ICompositeLayer)l);
+                            if (!string.IsNullOrEmpty(name))
                             {
-                                return l.Name + "\\" + test;
+                                return l.Name + "\\" + name;
                             }
                             l = enumLayer.Next();
                         }
@@ -423,10 +422,10 @@ namespace FloodAreaExtension.Core
                 IGxObject cObj = ieo == null ? null : ieo.Next();
                 if (cObj != null)
                 {
-                    IDataset df = ((IGxDataset)cObj).Dataset;
+                    IDataset dataset = ((IGxDataset)cObj).Dataset;
 
                     IRasterLayer rLayer = new RasterLayerClass();
-                    IRasterDataset2 rds = (IRasterDataset2)df;
+                    IRasterDataset2 rds = (IRasterDataset2)dataset;
                     rLayer.CreateFromDataset(rds);
                     IMxDocument pMxDoc = ((IMxDocument)(application.Document));
                     IMap pFocusMap = pMxDoc.FocusMap;
@@ -471,12 +470,12 @@ namespace FloodAreaExtension.Core
         /// This method returns a selection index for reprojecting the vector input files menu box in AreaMain
         /// and sets the map to the correct unit
         /// </summary>
-        public static int GetUnitSel(string ersiUnitStr, IApplication app)
+        public static int GetUnitSel(string esriUnitStr, IApplication app)
         {
             // Maps the unit name to the index of the unit selection box: meters 1, centimeters 2,
             // millimeters 3, inches 4, feet 5, yards 6. Points return -3 and decimal degrees -2,
             // each after a warning. Any other unit returns -1 without a message.
-            switch (ersiUnitStr)
+            switch (esriUnitStr)
             {
                 case "esriInches":
                     return 4;
@@ -492,18 +491,15 @@ namespace FloodAreaExtension.Core
                     return 1;
                 case "esriPoints":
                     string mapNotInPointMessage = FloodAreaExt.ResourceManager.GetString("calculatefloodarea_LabelMapUnitNotPoint");
-                    string wnungText = FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung");
-                    MessageBox.Show(mapNotInPointMessage, wnungText);
+                    MessageBox.Show(mapNotInPointMessage, FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung"));
                     return -3;
                 case "esriDecimalDegrees":
                     string mapNotInDegMessage = FloodAreaExt.ResourceManager.GetString("calculatefloodarea_LabelMapUnitNotGrad");
-                    string wnungText2 = FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung");
-                    MessageBox.Show(mapNotInDegMessage, wnungText2);
+                    MessageBox.Show(mapNotInDegMessage, FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung"));
                     return -2;
                 case "esriUnknownUnits":
                     string notFindMessage = FloodAreaExt.ResourceManager.GetString("stuff_NoMapUnitMeter");
-                    string wnungText3 = FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung");
-                    MessageBox.Show(notFindMessage, wnungText3);
+                    MessageBox.Show(notFindMessage, FloodAreaExt.ResourceManager.GetString("animation_LabelWarnung"));
                     // Unknown units are treated as meters. After the warning the focus map is
                     // switched to meters when an application is given, and 1 is returned even if
                     // that switch fails.
@@ -811,8 +807,7 @@ namespace FloodAreaExtension.Core
                 if (pRasterWorkspaceFactory.IsWorkspace(dirPath))
                 {
                     IRasterWorkspace rasterWorkspace = (IRasterWorkspace)pRasterWorkspaceFactory.OpenFromFile(dirPath, 0);
-                    IRasterDataset3 rds = (IRasterDataset3)rasterWorkspace.OpenRasterDataset(filename);
-                    return rds;
+                    return (IRasterDataset3)rasterWorkspace.OpenRasterDataset(filename);
                 }
                 return null;
             }
@@ -1144,61 +1139,61 @@ namespace FloodAreaExtension.Core
             // GP DEBUG ===========================================================
             IGpEnumList en = gp.ListToolboxes("*");
             en.Reset();
-            string aa = en.Next();
-            while (aa != "")
+            string name = en.Next();
+            while (name != "")
             {
-                Logger.Debug("Toolbox: " + aa);
-                aa = en.Next();
+                Logger.Debug("Toolbox: " + name);
+                name = en.Next();
             }
             Logger.Debug("----------");
 
             IGpEnumList tl = gp.ListTools("*");
             tl.Reset();
-            aa = tl.Next();
-            while (aa != "")
+            name = tl.Next();
+            while (name != "")
             {
-                Logger.Debug("Tool: " + aa);
-                aa = tl.Next();
+                Logger.Debug("Tool: " + name);
+                name = tl.Next();
             }
             Logger.Debug("----------");
 
             IGpEnumList workspace = gp.ListWorkspaces("*", "Folder");
             workspace.Reset();
-            aa = workspace.Next();
-            while (aa != "")
+            name = workspace.Next();
+            while (name != "")
             {
-                Logger.Debug("Work: " + aa);
-                aa = workspace.Next();
+                Logger.Debug("Work: " + name);
+                name = workspace.Next();
             }
             Logger.Debug("----------");
 
             workspace = gp.ListWorkspaces("*", "Access");
             workspace.Reset();
-            aa = workspace.Next();
-            while (aa != "")
+            name = workspace.Next();
+            while (name != "")
             {
-                Logger.Debug("Work: " + aa);
-                aa = workspace.Next();
+                Logger.Debug("Work: " + name);
+                name = workspace.Next();
             }
             Logger.Debug("----------");
 
             workspace = gp.ListWorkspaces("*", "FileGDB");
             workspace.Reset();
-            aa = workspace.Next();
-            while (aa != "")
+            name = workspace.Next();
+            while (name != "")
             {
-                Logger.Debug("Work: " + aa);
-                aa = workspace.Next();
+                Logger.Debug("Work: " + name);
+                name = workspace.Next();
             }
             Logger.Debug("----------");
 
             IGpEnumList enven = gp.ListEnvironments("*");
             enven.Reset();
-            aa = enven.Next();
-            while (aa != "")
+            name = enven.Next();
+            while (name != "")
             {
-                Logger.Debug("Env: " + aa);
-                aa = enven.Next();
+                Logger.Debug("Env: " + name);
+                name = enven.Next();
             }
             Logger.Debug("----------");
 
@@ -1291,7 +1286,7 @@ namespace FloodAreaExtension.Core
         /// </summary>
         public static bool PortIsInUse()
         {
-            bool flag = false;
+            bool portInUse = false;
             IPGlobalProperties ipGlobalProperties = IPGlobalProperties.GetIPGlobalProperties();
             TcpConnectionInformation[] tcpConnections = ipGlobalProperties.GetActiveTcpConnections();
             {
@@ -1299,11 +1294,11 @@ namespace FloodAreaExtension.Core
                 {
                     if (tcpi.LocalEndPoint.Port == 4446 || tcpi.LocalEndPoint.Port == 4447)
                     {
-                        flag = true;
+                        portInUse = true;
                     }
                 }
             }
-            return flag;
+            return portInUse;
         }
     }
 }
