@@ -160,7 +160,7 @@ namespace FloodAreaExtension.GUI
                                             break;
                                         case rstPixelType.PT_FLOAT:
                                             float[,] floatPix = (float[,])px;
-                                            summe += (float)floatPix[col, row];
+                                            summe += floatPix[col, row];
                                             break;
                                         case rstPixelType.PT_DOUBLE:
                                             double[,] dPix = (double[,])px;

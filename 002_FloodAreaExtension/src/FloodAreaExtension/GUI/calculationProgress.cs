@@ -98,8 +98,7 @@ namespace FloodAreaExtension.GUI
 			{
 				return;
 			}
-			MasterCoreFluxDispatcher masterCoreFluxDispatcher = new MasterCoreFluxDispatcher();
-			masterCoreFluxDispatcher.Show();
+			new MasterCoreFluxDispatcher().Show();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -117,15 +117,15 @@ namespace FloodAreaExtension.GUI
                 metadata m = metaResult.Load();
 
                 // Berechnungsmodus
-                string pth = "";
+                string calcMode = "";
                 // The flags are independent and can combine. Example: water level plus rainfall
                 // gives "WaterLevel RainFall ". With no flag set the field stays empty.
-                if (m.FloodArea.WaterLevelOption.WaterLevel) { pth += "WaterLevel "; }
-                if (m.FloodArea.RainstormOption.Rainfall) { pth += "RainFall "; }
-                if (m.FloodArea.HydrographOption.HydrographPointsInput) { pth += "PointsInput"; }
+                if (m.FloodArea.WaterLevelOption.WaterLevel) { calcMode += "WaterLevel "; }
+                if (m.FloodArea.RainstormOption.Rainfall) { calcMode += "RainFall "; }
+                if (m.FloodArea.HydrographOption.HydrographPointsInput) { calcMode += "PointsInput"; }
 
-                erstellinfoUCt0_TextCalcMod.Text = pth;                   
-                tTipT0.SetToolTip(erstellinfoUCt0_TextCalcMod, pth);
+                erstellinfoUCt0_TextCalcMod.Text = calcMode;                   
+                tTipT0.SetToolTip(erstellinfoUCt0_TextCalcMod, calcMode);
 
                 erstellinfoUCt0_TextGelaendeModell.Text = m.FloodArea.CommonInfo.ElevationModel;
                 tTipT0.SetToolTip(erstellinfoUCt0_TextGelaendeModell, m.FloodArea.CommonInfo.ElevationModel);
@@ -434,11 +434,11 @@ namespace FloodAreaExtension.GUI
                 {
                     calculatefloodarea_CalculateFloodarea calculateFlood = new calculatefloodarea_CalculateFloodarea(m_application, selectedGrid);
                     FloodAreaExt.CalcFloodFormOpened = true;
-                    string pth = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionTop");
+                    string winPos = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionTop");
                     // A stored position that is not an integer keeps the form's own position.
-                    if (int.TryParse(pth, out int top)) { calculateFlood.Top = top; }
-                    pth = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionLeft");
-                    if (int.TryParse(pth, out int left)) { calculateFlood.Left = left; }
+                    if (int.TryParse(winPos, out int top)) { calculateFlood.Top = top; }
+                    winPos = MetaDataConfig.Read(@"FloodArea/CommonInfo/WinPositionLeft");
+                    if (int.TryParse(winPos, out int left)) { calculateFlood.Left = left; }
 
                     // Modal: this call returns only when the calculation form closes, even though
                     // this dialog is already closed.

@@ -56,8 +56,7 @@ namespace FloodAreaExtension.GUI
                     // is then skipped.
                     m_ext = (FloodAreaExt)m_application.FindExtensionByName("FloodAreaExtension");
                     IMxDocument mxDocument = (IMxDocument)m_application.Document;// als mxdocument
-                    IMap pMap = mxDocument.FocusMap;
-                    m_Map = pMap;
+                    m_Map = mxDocument.FocusMap;
                 }
 
                 // Sprache der Form manuell updaten
@@ -366,18 +365,18 @@ namespace FloodAreaExtension.GUI
                     Utils.Logger.Debug(pythonPath);
                     Utils.Logger.Debug(cmd_gdr_fd + " " + cmd_gdr_params);
 
-                    ProcessStartInfo processName = new ProcessStartInfo();
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
                     // The registry path is joined without a separator, so the InstallPath value
                     // must already end with one. pythonw.exe runs the script without a console
                     // window.
-                    processName.FileName = pythonPath + "pythonw.exe";
-                    processName.Arguments = string.Format("\"{0}\" {1}", cmd_gdr_fd, cmd_gdr_params);
-                    processName.UseShellExecute = true;
+                    startInfo.FileName = pythonPath + "pythonw.exe";
+                    startInfo.Arguments = string.Format("\"{0}\" {1}", cmd_gdr_fd, cmd_gdr_params);
+                    startInfo.UseShellExecute = true;
 
                     // The thread only starts the process and returns. executeFlowPython therefore
                     // returns before the script has finished, and the rest happens in
                     // CalcAfterPython.
-                    thread.Start(processName);
+                    thread.Start(startInfo);
                 }
                 else
                 {
@@ -447,22 +446,22 @@ namespace FloodAreaExtension.GUI
                     IFeatureWorkspace pFWorkspace = (IFeatureWorkspace)shapeF.OpenFromFile(fliessrichtung_TextBoxAusgabeDir.Text, 0);
                     // The feature class is opened by the shape name alone, without ".shp". It must
                     // match the name passed to the script as the third argument.
-                    IFeatureClass pFeatClass404 = pFWorkspace.OpenFeatureClass(fliessrichtung_TextBoxAusgabeShapeName.Text);
+                    IFeatureClass pFeatClass = pFWorkspace.OpenFeatureClass(fliessrichtung_TextBoxAusgabeShapeName.Text);
 
                     // Neue Featurelayer-Instanz erzeugen
-                    IFeatureLayer pFeatureLayer404 = new FeatureLayerClass();
+                    IFeatureLayer pFeatureLayer = new FeatureLayerClass();
 
                     // FeatureLayer der FeatureClass zuordnen
-                    pFeatureLayer404.FeatureClass = pFeatClass404;
-                    pFeatureLayer404.Name = fliessrichtung_TextBoxAusgabeShapeName.Text;
-                    m_Map.AddLayer(pFeatureLayer404);
+                    pFeatureLayer.FeatureClass = pFeatClass;
+                    pFeatureLayer.Name = fliessrichtung_TextBoxAusgabeShapeName.Text;
+                    m_Map.AddLayer(pFeatureLayer);
 
                     IMxDocument mxDocument = (IMxDocument)m_application.Document;
                     mxDocument.ActivatedView.Refresh();
                     mxDocument.UpdateContents();
 
                     // Renderer
-                    IGeoFeatureLayer pGeoFL = (IGeoFeatureLayer)pFeatureLayer404;
+                    IGeoFeatureLayer pGeoFL = (IGeoFeatureLayer)pFeatureLayer;
                     // These statistics over the "vel" field only decide whether the classed
                     // renderer is applied. If they can't be read, the layer stays in the map with
                     // its default renderer, and the form still closes.

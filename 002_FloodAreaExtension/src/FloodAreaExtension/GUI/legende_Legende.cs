@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Application = FloodAreaExtension.Core.FloodAreaExt;
 
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.ArcMapUI;
@@ -78,13 +77,13 @@ namespace FloodAreaExtension.GUI
         private void updateLang()
         {
             legende_LabelMarkieren.Text =
-                Application.ResourceManager.GetString("legende_LabelMarkieren");
+                FloodAreaExt.ResourceManager.GetString("legende_LabelMarkieren");
             legende_LabelThemaWahl.Text =
-                Application.ResourceManager.GetString("legende_LabelThemaWahl");
+                FloodAreaExt.ResourceManager.GetString("legende_LabelThemaWahl");
             legende_CheckBoxTransparenz.Text =
-                Application.ResourceManager.GetString("legende_CheckBoxTransparenz");
-            legende_BtnAbbrechen.Text = Application.ResourceManager.GetString("mail_CloseWindow");
-            Text = Application.ResourceManager.GetString("legende_Legende");
+                FloodAreaExt.ResourceManager.GetString("legende_CheckBoxTransparenz");
+            legende_BtnAbbrechen.Text = FloodAreaExt.ResourceManager.GetString("mail_CloseWindow");
+            Text = FloodAreaExt.ResourceManager.GetString("legende_Legende");
         }
 
         private void legende_loadLayers()
@@ -92,7 +91,7 @@ namespace FloodAreaExtension.GUI
             try
             {
                 IMap pMap = ((IMxDocument)m_application.Document).FocusMap;
-                bool flag = false;
+                bool bWarned = false;
 
                 // All slots are reset to -1 on each load, so no mapping from an earlier load
                 // survives.
@@ -117,21 +116,21 @@ namespace FloodAreaExtension.GUI
                         // A raster whose display name is already listed is skipped, so each name
                         // appears once and points to the first layer that has it. The warning box
                         // is shown at most once per load.
-                        bool bond = false;
+                        bool bFound = false;
                         foreach (object vName in legende_ListBoxLayer.Items)
                         {
                             if (pName == vName.ToString())
                             {
-                                bond = true;
+                                bFound = true;
                                 Utils.Logger.Warn("legende.loadLayers() -> Layer mit identischen Namen " + rasterLayer.Name + "vorhanden!");
-                                if (!flag)
+                                if (!bWarned)
                                 {
-                                    Utils.MsgWarning(Application.ResourceManager.GetString("duplicateLayers"));
+                                    Utils.MsgWarning(FloodAreaExt.ResourceManager.GetString("duplicateLayers"));
                                 }
-                                flag = true;
+                                bWarned = true;
                             }
                         }
-                        if (!bond)
+                        if (!bFound)
                         {
                             legende_ListBoxLayer.Items.Insert(legende_ListBoxLayer.Items.Count, pName);
                             // Array.SetValue(value, position) stores m_LayerMap[ij] = index, which
@@ -149,7 +148,7 @@ namespace FloodAreaExtension.GUI
             catch (Exception e)
             {
                 // On failure the list may be only partly filled.
-                Utils.MsgError("Loading Layers " + Application.ResourceManager.GetString("stuff_operationFailed"));
+                Utils.MsgError("Loading Layers " + FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
                 Utils.Logger.Error("legende->loadLayers(): " + e.Message);
             }
         }
@@ -175,7 +174,7 @@ namespace FloodAreaExtension.GUI
             }
             catch (Exception e)
             {
-                Utils.MsgError(Application.ResourceManager.GetString("stuff_operationFailed"));
+                Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
                 Utils.Logger.Error("legende->enableBtnOK: " + e.Message);
                 legende_BtnOk.Enabled = false;
             }
@@ -240,12 +239,12 @@ namespace FloodAreaExtension.GUI
                     // ListBox.SelectedIndices enumerates in ascending row order. Stepping k
                     // through all rows and advancing the enumerator only on a match handles each
                     // marked row once.
-                    System.Collections.IEnumerator enuml1 = legende_ListBoxLayer.SelectedIndices.GetEnumerator();
+                    System.Collections.IEnumerator enumSelected = legende_ListBoxLayer.SelectedIndices.GetEnumerator();
 
-                    int num2 = -1;
-                    if (enuml1.MoveNext())
+                    int selRow = -1;
+                    if (enumSelected.MoveNext())
                     {
-                        num2 = (int)enuml1.Current;
+                        selRow = (int)enumSelected.Current;
                     }
 
                     // Each marked layer gets a renderer of its own, made anew below.
@@ -260,7 +259,7 @@ namespace FloodAreaExtension.GUI
 
                     for (int k = 0; k < legende_ListBoxLayer.Items.Count; k++)
                     {
-                        if ((num2 > -1 && num2 == k))
+                        if ((selRow > -1 && selRow == k))
                         {
                             pRender = new RasterStretchColorRampRenderer();
                             pRasterStretch2Draw = (IRasterStretch2)pRender;
@@ -310,9 +309,9 @@ namespace FloodAreaExtension.GUI
 
                             pRLayer1.Renderer = (IRasterRenderer)pRender;
 
-                            if (enuml1.MoveNext())
+                            if (enumSelected.MoveNext())
                             {
-                                num2 = (int)enuml1.Current;
+                                selRow = (int)enumSelected.Current;
                             }
                         }
                     }
@@ -321,16 +320,16 @@ namespace FloodAreaExtension.GUI
                 {
                     IRasterClassifyColorRampRenderer pRenderSource = (IRasterClassifyColorRampRenderer)pRLayer1.Renderer;
 
-                    System.Collections.IEnumerator enuml1 = legende_ListBoxLayer.SelectedIndices.GetEnumerator();
-                    int num2 = -1;
-                    if (enuml1.MoveNext())
+                    System.Collections.IEnumerator enumSelected = legende_ListBoxLayer.SelectedIndices.GetEnumerator();
+                    int selRow = -1;
+                    if (enumSelected.MoveNext())
                     {
-                        num2 = (int)enuml1.Current;
+                        selRow = (int)enumSelected.Current;
                     }
 
                     for (int k = 0; k < legende_ListBoxLayer.Items.Count; k++)
                     {
-                        if ((num2 > -1 && num2 == k))
+                        if ((selRow > -1 && selRow == k))
                         {
                             IRasterClassifyColorRampRenderer pRender = new RasterClassifyColorRampRenderer();
                             IRasterRenderer pRasterRenderNew = (IRasterRenderer)pRender;
@@ -344,8 +343,8 @@ namespace FloodAreaExtension.GUI
                             pClassifyMinMax.Minimum = 5;
 
                             // Classify takes its class count by ref.
-                            int vbNullObject = pClassCount;
-                            ((IClassify)pEqualInterval).Classify(ref vbNullObject);
+                            int classCount = pClassCount;
+                            ((IClassify)pEqualInterval).Classify(ref classCount);
 
                             // The breaks array holds ClassCount + 1 values, one more than the
                             // number of classes, so the loop below runs up to and including
@@ -403,9 +402,9 @@ namespace FloodAreaExtension.GUI
                             }
                             pRender.set_Break(pRender.ClassCount, pRenderSource.get_Break(pRenderSource.ClassCount));
 
-                            if (enuml1.MoveNext())
+                            if (enumSelected.MoveNext())
                             {
-                                num2 = (int)enuml1.Current;
+                                selRow = (int)enumSelected.Current;
                             }
                         }
                     }
@@ -413,7 +412,7 @@ namespace FloodAreaExtension.GUI
                 else
                 {
                     // For any other renderer type no layer has been changed yet.
-                    Utils.MsgError(Application.ResourceManager.GetString("legende_WongRenderer"));
+                    Utils.MsgError(FloodAreaExt.ResourceManager.GetString("legende_WongRenderer"));
                     legende_BtnOk.Enabled = true;
                     return;
                 }
@@ -428,7 +427,7 @@ namespace FloodAreaExtension.GUI
             }
             catch (System.Runtime.InteropServices.COMException fehler)
             {
-                Utils.MsgError(Application.ResourceManager.GetString("stuff_operationFailed"));
+                Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
                 Utils.Logger.Error("legende_BtnOk_Click() -> " + fehler.Message);
                 // pMouseCursor is still null if creating the cursor threw.
                 if (pMouseCursor != null) pMouseCursor.SetCursor(0);
@@ -436,7 +435,7 @@ namespace FloodAreaExtension.GUI
             }
             catch (Exception fehler)
             {
-                Utils.MsgError(Application.ResourceManager.GetString("stuff_operationFailed"));
+                Utils.MsgError(FloodAreaExt.ResourceManager.GetString("stuff_operationFailed"));
                 Utils.Logger.Error("legende_BtnOk_Click() -> " + fehler.Message);
                 if (pMouseCursor != null) pMouseCursor.SetCursor(0);
                 legende_BtnOk.Enabled = true;

@@ -176,7 +176,7 @@ namespace FloodAreaExtension.GUI
 				// The estimate is 80 bytes for each cell that is not NoData, in whole MB. Example:
 				// 1000 × 1000 cells with no NoData gives 80,000,000 / 1,048,576 = 76 MB,
 				// truncated. If the scan threw, it uses whatever NoData count was reached.
-				mem_needed = ((int) layer.ColumnCount * (long) layer.RowCount - noValue) * 8 * 10 / 1048576;
+				mem_needed = (layer.ColumnCount * (long) layer.RowCount - noValue) * 8 * 10 / 1048576;
 				// ComputerInfo reports bytes; dividing by 1024 twice gives whole MB, e.g.
 				// 17,179,869,184 becomes 16384.
 				mem_total = info.TotalPhysicalMemory / 1024 / 1024;

@@ -34,8 +34,7 @@ namespace FloodAreaExtension.GUI.CustomForms
             {
                 // Commas are rewritten to dots in the box itself; focus and caret-at-end keep
                 // typing in place after Text is replaced.
-                string temp = this.Text.Replace(",", ".");
-                this.Text = temp;
+                this.Text = this.Text.Replace(",", ".");
                 this.Focus();
                 this.SelectionStart = this.Text.Length;
                 Value = Int32.Parse(this.Text, CultureInfo.InvariantCulture);

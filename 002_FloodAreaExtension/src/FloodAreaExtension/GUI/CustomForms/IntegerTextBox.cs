@@ -16,8 +16,7 @@ namespace FloodAreaExtension.GUI.CustomForms
         {
             try
             {
-                var us = new CultureInfo("en-US");
-                Value = Int32.Parse(this.Text, us.NumberFormat);
+                Value = Int32.Parse(this.Text, new CultureInfo("en-US").NumberFormat);
                 return true;
             }
             catch (ArgumentNullException)

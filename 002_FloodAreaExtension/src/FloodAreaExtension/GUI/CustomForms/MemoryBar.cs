@@ -34,14 +34,14 @@ namespace FloodAreaExtension.GUI.CustomForms
                 DrawRect(e, 0, Used / total, Brushes.Red);
                 DrawRect(e, Used / total, Needed / total, Brushes.Orange);
 
-                int j = (int)((r.Width) * (total + Free) / total);
+                int arrowX = (int)((r.Width) * (total + Free) / total);
 
                 Pen p = new Pen(Color.Blue, 5)
                 {
                     EndCap = LineCap.ArrowAnchor
                 };
 
-                e.Graphics.DrawLine(p, j, 0, j, r.Height);
+                e.Graphics.DrawLine(p, arrowX, 0, arrowX, r.Height);
                 p.Dispose();
             }
             else

@@ -103,13 +103,11 @@ namespace FloodAreaExtension.GUI.CustomForms
 
                 try
                 {
-                    int windowHandler = Handle.ToInt32();
-                    m_layer = Core.Utils.GetRasterWithFileselectorDialog(m_application, windowHandler);
+                    m_layer = Core.Utils.GetRasterWithFileselectorDialog(m_application, Handle.ToInt32());
                     if (m_layer != null)
                     {
-                        string tmpName = m_layer.Name;
                         m_filePath = m_layer.FilePath;
-                        m_name = tmpName;
+                        m_name = m_layer.Name;
 
                         string displayName = Core.Utils.GetLayerDisplayName(m_application, m_layer);
 
@@ -303,8 +301,7 @@ namespace FloodAreaExtension.GUI.CustomForms
             {
 
                 auxFile = m_filePath + ".aux";
-                bool tmpError = new FileInfo(auxFile).Exists;
-                if (tmpError == true)
+                if (new FileInfo(auxFile).Exists)
                 {
                     return true;
                 }
@@ -410,7 +407,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                 // compares the file name with the display name. Layers come from GetLayerAtIndex
                 // for 0, 1, 2 … until it returns null. The selection is reset to index 0 first and
                 // stays there if nothing matches.
-                IMap m_map = ((IMxDocument)m_application.Document).FocusMap;
+                IMap pMap = ((IMxDocument)m_application.Document).FocusMap;
                 IRasterLayer fngLayer;
                 ILayer tmpLayer;
                 bool isSearched = false;
@@ -418,7 +415,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                 SelectedIndex = 0;
                 int i = 0;
 
-                tmpLayer = Core.Utils.GetLayerAtIndex(i, m_map);
+                tmpLayer = Core.Utils.GetLayerAtIndex(i, pMap);
                 while (tmpLayer != null)
                 {
 
@@ -462,7 +459,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                     }
 
                     i++;
-                    tmpLayer = Core.Utils.GetLayerAtIndex(i, m_map);
+                    tmpLayer = Core.Utils.GetLayerAtIndex(i, pMap);
 
                 }
 
@@ -472,7 +469,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                     return;
                 }
 
-                tmpLayer = Core.Utils.GetLayerAtIndex(i, m_map);
+                tmpLayer = Core.Utils.GetLayerAtIndex(i, pMap);
                 while (tmpLayer != null)
                 {
                     if (tmpLayer is RasterLayer)
@@ -484,9 +481,9 @@ namespace FloodAreaExtension.GUI.CustomForms
                         // m_index.
                         if (searchFilePath != "")
                         {
-                            String tmp = Path.GetFileName(searchFilePath);
+                            String fileName = Path.GetFileName(searchFilePath);
                             String displayName = Core.Utils.GetLayerDisplayName(m_application, fngLayer);
-                            if (!String.IsNullOrEmpty(tmp) && tmp.Equals(displayName))
+                            if (!String.IsNullOrEmpty(fileName) && fileName.Equals(displayName))
                             {
                                 m_name = fngLayer.Name;
                                 m_filePath = fngLayer.FilePath;
@@ -497,7 +494,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                         }
                     }
                     i++;
-                    tmpLayer = Core.Utils.GetLayerAtIndex(i, m_map);
+                    tmpLayer = Core.Utils.GetLayerAtIndex(i, pMap);
 
                 }
             }

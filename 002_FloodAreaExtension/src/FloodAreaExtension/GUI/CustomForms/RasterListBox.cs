@@ -33,7 +33,7 @@ namespace FloodAreaExtension.GUI.CustomForms
                 object item = base.Items[hoveredIndex];
                 // Text is measured against the whole control width, so only entries wider than the
                 // box get a tooltip.
-                if (graphics.MeasureString(this.GetItemText(item), this.Font).Width > (float)base.Width)
+                if (graphics.MeasureString(this.GetItemText(item), this.Font).Width > base.Width)
                 {
                     this.ttItem.Show(this.GetItemText(item), this, point);
                 }

@@ -29,8 +29,8 @@ namespace FloodAreaExtension.GUI.CustomForms
                 IsBalloon = true
             };
 
-            this.KeyDown += new KeyEventHandler(DoubleTextBox_KeyDown);
-            this.TextChanged += new EventHandler(DoubleTextBox_TextChanged);
+            this.KeyDown += new KeyEventHandler(ValidatedTextBox_KeyDown);
+            this.TextChanged += new EventHandler(ValidatedTextBox_TextChanged);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace FloodAreaExtension.GUI.CustomForms
         /// <param name="sender">TextBox sender</param>
         /// <param name="e">e event</param>
  
-        private void DoubleTextBox_TextChanged(object sender, EventArgs e)
+        private void ValidatedTextBox_TextChanged(object sender, EventArgs e)
         {
             // Valid is cleared first so a throwing parse leaves it false.
             Valid = false;
@@ -89,7 +89,7 @@ namespace FloodAreaExtension.GUI.CustomForms
         /// </summary>
         /// <param name="sender">textbox</param>
         /// <param name="e">environmental event values</param>
-        private void DoubleTextBox_KeyDown(object sender, KeyEventArgs e)
+        private void ValidatedTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             tooltip.Hide(this);
         }
