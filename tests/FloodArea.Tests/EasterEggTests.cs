@@ -60,7 +60,7 @@ namespace FloodArea.Tests
             Assert.NotEqual(angle, (float)Field(mega, "angle"));
             Assert.True((int)Field(mega, "x") < x);
             Assert.True(egg.IsDisposed);
-            Assert.True(((Thread)Field(egg, "logictThread")).Join(2000));
+            Assert.True(((Thread)Field(egg, "logicThread")).Join(2000));
             progress.Close();
         }
     }

@@ -11,7 +11,7 @@ namespace TestedenHasen
         private Graphics g;
         private Bitmap backbuffer;
         private int pos;
-        private Thread logictThread;
+        private Thread logicThread;
         private TextScroller scroller;
         private StarField sfield;
         private MEGAObject mega;
@@ -33,10 +33,10 @@ namespace TestedenHasen
             this.mega = new MEGAObject(this.Width, this.Height, this.g);
             this.shock = new ShockingWave(this.Width, this.Height, this.g);
 
-            this.logictThread = new Thread(this.startLogic);
+            this.logicThread = new Thread(this.startLogic);
             // A background thread won't keep the process alive once the dialog closes.
-            this.logictThread.IsBackground = true;
-            this.logictThread.Start();
+            this.logicThread.IsBackground = true;
+            this.logicThread.Start();
         }
 
         private void startLogic()
