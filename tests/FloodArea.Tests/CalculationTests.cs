@@ -24,7 +24,7 @@ namespace FloodArea.Tests
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
         }
 
-        /// <summary>J2: a water-level run from the command through both dialogs loads its six grids, stretched
+        /// <summary>A water-level run from the command through both dialogs loads its six grids, stretched
         /// over their common range with the chosen ramp, as one group.</summary>
         [Fact]
         public void WaterLevelRunLoadsGroupedResultLayers()
@@ -141,7 +141,7 @@ namespace FloodArea.Tests
             window.Close();
         }
 
-        /// <summary>J3: the settings command opens the settings dialog alone; "back" stores its settings, and the
+        /// <summary>The settings command opens the settings dialog alone; "back" stores its settings, and the
         /// dialog opened again shows them, the output mode and the flow directions among them.</summary>
         [Fact]
         public void SettingsCommandBackStoresTheSettings()

@@ -14,7 +14,7 @@ using StatusBar = ESRI.ArcGIS.esriSystem.StatusBar;
 
 namespace FloodArea.Tests
 {
-    /// <summary>The dialogs Assign legend (J6), Sum of grid values (J7) and Available memory (J9),
+    /// <summary>The dialogs Assign legend, Sum of grid values and Available memory,
     /// opened from the FloodArea menu of the ArcMap stand-in and driven through their controls.</summary>
     public class DialogTests : TestFolder
     {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace FloodArea.Tests
 {
-    /// <summary>The flow-direction shapefile (J8) on a direction and a velocity grid of 2 x 2 cells of 10 m: three
+    /// <summary>The flow-direction shapefile on a direction and a velocity grid of 2 x 2 cells of 10 m: three
     /// wet cells flowing east at 0.5, 1.5 and 7 m/s, one dry (NaN).</summary>
     public class FlowDirectionTests : TestFolder
     {
