@@ -85,12 +85,12 @@ namespace FloodAreaExtension.Core
         public FloodAreaExt()
         {
             // The log4net configuration is expected next to the add-in assembly.
-            var xml = Path.GetDirectoryName(Assembly.GetAssembly(typeof(FloodAreaExt)).Location) + "\\FloodLog.config";
+            var logConfigPath = Path.GetDirectoryName(Assembly.GetAssembly(typeof(FloodAreaExt)).Location) + "\\FloodLog.config";
 
             // For animation feature
             FFMediaToolkit.FFmpegLoader.FFmpegPath = Utils.assemblyFolder + "\\ffmpeg";
 
-            var logFile = new FileInfo(xml);
+            var logFile = new FileInfo(logConfigPath);
             // A missing file only sets IsLoggingBroken. Configure is still called with the missing
             // file.
             if (!logFile.Exists)

@@ -87,11 +87,11 @@ namespace FloodAreaExtension.Commands
             {
                 // Null when the extension is not loaded. LizenzOk is not checked, so this stays
                 // enabled while the licence is not valid.
-                FloodAreaExt app = (FloodAreaExt)FloodAreaExt.Application.FindExtensionByName("FloodAreaExtension");
+                FloodAreaExt extension = (FloodAreaExt)FloodAreaExt.Application.FindExtensionByName("FloodAreaExtension");
 
-                if (app == null)
+                if (extension == null)
                     return false;
-                else if (app.State != ESRI.ArcGIS.esriSystem.esriExtensionState.esriESEnabled)
+                else if (extension.State != ESRI.ArcGIS.esriSystem.esriExtensionState.esriESEnabled)
                     return false;
                 return true;
             }

@@ -25,7 +25,7 @@ namespace FloodAreaExtension.Core
 
         private static config_t Init()
         {
-            config_t configT = new config_t
+            return new config_t
             {
                 Citation = new Citation_t(),
                 GeneralSettings = new GeneralSettings_t(),
@@ -34,8 +34,6 @@ namespace FloodAreaExtension.Core
                 TimeSetup = new TimeTypes(),
                 Paths = new DataPaths()
             };
-
-            return configT;
         }
 
         public void WriteConfigXml(FloodAreaExt ext)
@@ -211,8 +209,8 @@ namespace FloodAreaExtension.Core
                 // The temp dir is joined to file names with no separator, so it must end in a
                 // backslash. "C:\tmp\" gives "C:\tmp\fng.xml", while "C:\tmp" gives
                 // "C:\tmpfng.xml".
-                string str = ext.Parameter.Settings_tBoxTmpDir;
-                this.configT.Paths.Temp_dir = str;
+                string tmpDir = ext.Parameter.Settings_tBoxTmpDir;
+                this.configT.Paths.Temp_dir = tmpDir;
 
                 this.configT.TimeSetup.StartTime = ext.Parameter.FngStartTime;
                 // The backup interval is fixed here and is not taken from the dialog.
@@ -221,7 +219,7 @@ namespace FloodAreaExtension.Core
                 this.configT.TimeSetup.Duration = Convert.ToInt32(ext.Parameter.Settings_upDownBerDauer);
 
                 var configXsdPath = Utils.assemblyFolder + "\\x64" + "\\Config.xsd";
-                var configXsdTemp = str + "Config.xsd";
+                var configXsdTemp = tmpDir + "Config.xsd";
                 try
                 {
                     // An existing schema copy is never replaced, so a newer Config.xsd reaches the
@@ -239,7 +237,7 @@ namespace FloodAreaExtension.Core
 
                 var serializer = new XmlSerializer(this.configT.GetType());
                 // An existing fng.xml is overwritten.
-                var xmlWriter = new StreamWriter(str + "fng.xml");
+                var xmlWriter = new StreamWriter(tmpDir + "fng.xml");
                 serializer.Serialize(xmlWriter, this.configT);
                 xmlWriter.Close();
             }

@@ -94,19 +94,19 @@ namespace FloodAreaExtension.Core
 
                 // These names must match the registered command IDs. Names that cannot be found
                 // are logged and skipped.
-                List<string> stringList = new List<string>();
-                stringList.Add("FloodAreaExtension_memAvailableCommand");
-                stringList.Add("FloodAreaExtension_sumGridValuesCommand");
-                stringList.Add("FloodAreaExtension_animationCommand");
-                stringList.Add("FloodAreaExtension_calculateFloodareaCommand");
-                stringList.Add("FloodAreaExtension_erstellinfoCommand");
-                stringList.Add("FloodAreaExtension_fliessrichtungCommand");
-                stringList.Add("FloodAreaExtension_infoCommand");
-                stringList.Add("FloodAreaExtension_languageCommand");
-                stringList.Add("FloodAreaExtension_legendeCommand");
-                stringList.Add("FloodAreaExtension_lizenzCommand");
+                List<string> commandBarNames = new List<string>();
+                commandBarNames.Add("FloodAreaExtension_memAvailableCommand");
+                commandBarNames.Add("FloodAreaExtension_sumGridValuesCommand");
+                commandBarNames.Add("FloodAreaExtension_animationCommand");
+                commandBarNames.Add("FloodAreaExtension_calculateFloodareaCommand");
+                commandBarNames.Add("FloodAreaExtension_erstellinfoCommand");
+                commandBarNames.Add("FloodAreaExtension_fliessrichtungCommand");
+                commandBarNames.Add("FloodAreaExtension_infoCommand");
+                commandBarNames.Add("FloodAreaExtension_languageCommand");
+                commandBarNames.Add("FloodAreaExtension_legendeCommand");
+                commandBarNames.Add("FloodAreaExtension_lizenzCommand");
 
-                foreach (string commandBarName in stringList)
+                foreach (string commandBarName in commandBarNames)
                 {
                     var commandBar = FloodAreaExt.Application.Document.CommandBars.Find(commandBarName, false, false);
                     if (commandBar == null)

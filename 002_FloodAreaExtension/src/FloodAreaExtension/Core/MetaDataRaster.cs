@@ -32,10 +32,10 @@ namespace FloodAreaExtension.Core
         {
             try
             {
-                using (StreamReader sr = new StreamReader(location))
+                using (StreamReader reader = new StreamReader(location))
                 {
-                    XmlSerializer x = new XmlSerializer(typeof(metadata));
-                    return (metadata)x.Deserialize(sr);
+                    XmlSerializer serializer = new XmlSerializer(typeof(metadata));
+                    return (metadata)serializer.Deserialize(reader);
                 }
             }
             catch (Exception e)

@@ -103,10 +103,9 @@ namespace FloodAreaExtension.Core
                 if (kartenEinheit != "")
                 {
                     MetaDataConfig.Write("FloodArea/CommonInfo/MapUnit", kartenEinheit);
-                    double unit = Unitconvert(kartenEinheit);
                     // The raw factor is stored, for example 0.3048 for foot, or -1 when the unit
                     // is not recognised.
-                    MetaDataConfig.Write("FloodArea/CommonInfo/MapUnitFactor", unit.ToString());
+                    MetaDataConfig.Write("FloodArea/CommonInfo/MapUnitFactor", Unitconvert(kartenEinheit).ToString());
                 }
 
                 // Each disabled option clears its config entry and also nulls the matching
@@ -315,10 +314,10 @@ namespace FloodAreaExtension.Core
                 MetaDataConfig.Write("FloodArea/CommonInfo/Language", FloodAreaExt.Lang != null ? (Culture.CurrentCulture).ToString() : "0");
                 // Throws if x64\FloodArea.exe is missing from the assembly folder. Language is
                 // then already written, but none of the settings below are.
-                FileVersionInfo DLLVersion = FileVersionInfo.GetVersionInfo(Utils.assemblyFolder + "\\x64\\FloodArea.exe");
-                string DLLVersionstr = string.Format("{0}.{1}.{2}.{3}", DLLVersion.FileMajorPart, DLLVersion.FileMinorPart, DLLVersion.FileBuildPart, DLLVersion.FilePrivatePart);
-                DLLVersionstr = DLLVersionstr.Replace(',', '.');
-                MetaDataConfig.Write("FloodArea/CommonInfo/VersionCore", DLLVersionstr);
+                FileVersionInfo coreVersion = FileVersionInfo.GetVersionInfo(Utils.assemblyFolder + "\\x64\\FloodArea.exe");
+                string coreVersionString = string.Format("{0}.{1}.{2}.{3}", coreVersion.FileMajorPart, coreVersion.FileMinorPart, coreVersion.FileBuildPart, coreVersion.FilePrivatePart);
+                coreVersionString = coreVersionString.Replace(',', '.');
+                MetaDataConfig.Write("FloodArea/CommonInfo/VersionCore", coreVersionString);
                 MetaDataConfig.Write("FloodArea/CommonInfo/VersionGUI", ext.GUIVersion);
                 MetaDataConfig.Write("FloodArea/InputParameters/Temp_Dir", param.Settings_tBoxTmpDir);
                 MetaDataConfig.Write("FloodArea/InputParameters/Output_Dir", param.Settings_tBoxDirOutGrid);

@@ -128,7 +128,7 @@ namespace FloodAreaExtension.Core
                 // The half-cell offset puts cell centres on whole numbers. With xMin 1000 and cell
                 // 10, x 1025 gives (1025 - 1000 - 5) / 10 = 2.0. The result is not rounded and is
                 // negative left of the first centre.
-                return (double)((x - xMin - rasterProps.MeanCellSize().X / 2d) / rasterProps.MeanCellSize().X);
+                return (x - xMin - rasterProps.MeanCellSize().X / 2d) / rasterProps.MeanCellSize().X;
             }
             catch (Exception e)
             {
@@ -152,7 +152,7 @@ namespace FloodAreaExtension.Core
                 rasterProps.Extent.QueryCoords(out double xMin, out double yMin, out double xMax, out double yMax);
                 // Rows count down from the top edge yMax. With yMax 2000 and cell 10, y 1975 gives
                 // (-1975 - 5 + 2000) / 10 = 2.0.
-                return (double)((-y - rasterProps.MeanCellSize().Y / 2d + yMax) / rasterProps.MeanCellSize().Y);
+                return (-y - rasterProps.MeanCellSize().Y / 2d + yMax) / rasterProps.MeanCellSize().Y;
             }
             catch (Exception e)
             {
